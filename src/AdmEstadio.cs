@@ -4,7 +4,6 @@ using UnityEngine.UI;
 #region using MasterUnity
 using VoxelBusters.NativePlugins;
 using VoxelBusters.Utility;
-using VoxelBusters.NativePlugins.Internal;
 using VoxelBusters.AssetStoreProductUtility;
 #endregion
 using PelbeRex;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using Infos;
+using GameData = PelbeRex.Infos.GameData;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using AssemblyCSharp;

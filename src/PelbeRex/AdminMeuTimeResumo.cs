@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
-using UnityEngine.SocialPlatforms;
 
 namespace PelbeRex
 {
@@ -190,7 +189,7 @@ namespace PelbeRex
                 objs[i].GetComponent<JogadorEditor>().nome.text = jogador.Nome;
                 objs[i].GetComponent<JogadorEditor>().força.text = jogador.Forca.ToString();
                 objs[i].GetComponent<JogadorEditor>().salario.text = jogador.Salario.ToString("C");
-              if (jogador.posicao == Jogador.Posicao.GuardaRedes)
+              if (jogador.posicao == Jogador.Posicao.Goleiro)
                 {
                     objs[i].GetComponent<JogadorEditor>().posicaoX.text = "G";
                 }

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 
 using VoxelBusters.NativePlugins;
 using VoxelBusters.NativePlugins.UI;
-using UnityEngine.SceneManagement;
 
 namespace PelbeRex
 {
