@@ -61,6 +61,13 @@ namespace UnityEngine
             return original is GameObject ? copia as T : mapa[original] as T;
         }
 
+        /// <summary>Enabled components of type T on active objects.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Component
+        {
+            return GameObject.todos.Where(g => g.activeInHierarchy).SelectMany(g => g.componentes.OfType<T>())
+                .Where(c => !(c is Behaviour b) || b.enabled).ToArray();
+        }
+
         internal static IEnumerable<FieldInfo> Campos(Type t)
         {
             for (; t != null && t != typeof(Component); t = t.BaseType)
@@ -98,9 +105,11 @@ namespace UnityEngine
             if (!antes && activeInHierarchy) Engine.Acordar(this);
         }
 
-        public T AddComponent<T>() where T : Component
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+        public Component AddComponent(Type tipo)
         {
-            T c = (T)Activator.CreateInstance(typeof(T));
+            var c = (Component)Activator.CreateInstance(tipo);
             c.gameObject = this;
             componentes.Add(c);
             Engine.Acordar(this);
