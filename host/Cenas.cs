@@ -87,9 +87,12 @@ public static class Cenas
         AdmGeral adm = Script<AdmGeral>(Obj("Administrador", null, "Administrador"), canvas);
         adm.ddNacionalidade.options.AddRange(new[] { "Brasil", "Portugal", "Argentina" }.Select(n => new Dropdown.OptionData(n)));
         adm.ddNacionalidade.value = 0;
-        GameObject fb = Obj("Facebook", canvas);
-        fb.AddComponent<FBScript>().txNome = adm.txTrenador;
-        Preencher(fb.GetComponent<FBScript>(), fb);
+        FBScript fb = Obj("Facebook", canvas).AddComponent<FBScript>();
+        fb.txNome = adm.txTrenador;
+        fb.Avatar = Obj("Avatar", fb.gameObject);
+        fb.Avatar.AddComponent<Image>();
+        fb.Avatar.SetActive(false);
+        Preencher(fb, fb.gameObject);
     }
 
     static void EscolhaDeTime()

@@ -248,13 +248,35 @@ public class AdmEstadio : MonoBehaviour{
 		}
 	}
 	public void Construir45k(){
-		
+		Construir(45000);
 	}
 	public void Construir65k(){
-		
+		Construir(65000);
 	}
 	public void Construir90k(){
-		
+		Construir(90000);
+	}
+	// A new stadium costs the screen's 4,000 per seat; it is the club's own, plain and keeps the name.
+	private void Construir(int lugares){
+		int preco=lugares*4000;
+		if(atual.Minhaequipe.saldoDisponivel>=preco){
+			atual.Minhaequipe.saldoDisponivel-=preco;
+			atual.Minhaequipe.estadio.capacidade=lugares;
+			atual.Minhaequipe.estadio.dono=true;
+			atual.Minhaequipe.estadio.moderno=false;
+			atual.Minhaequipe.estadio.cobertura=false;
+			nomeEstadio.text=atual.Minhaequipe.estadio.nome;
+			ResetarBts();
+			NPBinding.UI.ShowAlertDialogWithSingleButton("Alerta!", "Seu novo estádio de "+lugares.ToString("N0")+" lugares foi construído","Entendi", (_buttonPressed)=>{
+				Debug.Log("Alert dialog closed");
+				Debug.Log("ButtonPressed=" + _buttonPressed);
+			});
+		}else{
+			NPBinding.UI.ShowAlertDialogWithSingleButton("Alerta!", "Você não possui saldo suficiente","Entendi", (_buttonPressed)=>{
+				Debug.Log("Alert dialog closed");
+				Debug.Log("ButtonPressed=" + _buttonPressed);
+			});
+		}
 	}
 	public void ResetarBts(){
 		// Only btExpandir is tested, yet the other three buttons are also dereferenced. All four

@@ -10,7 +10,7 @@ namespace PelbeRex
     public class AdminMeuTime : MonoBehaviour
     {
         /// <summary>
-        /// Filled in Start from the shared AdmGeral object; it is the same Equipe as
+        /// Filled in Awake and Start from the shared AdmGeral object; it is the same Equipe as
         /// atual.Minhaequipe, so changes made through either name reach the same squad.
         /// </summary>
         private Equipe minhaEquipe;
@@ -65,6 +65,7 @@ namespace PelbeRex
 
         void Awake()
         {
+            minhaEquipe = GameObject.FindGameObjectWithTag("Administrador").GetComponent<AdmGeral>().Minhaequipe;
             Text[] textos = gameObject.GetComponentsInChildren<Text>();
             foreach (Text texto in textos)
             {

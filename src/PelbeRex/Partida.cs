@@ -1745,6 +1745,8 @@ namespace PelbeRex
 					}else if(atual.Taça.Rodada < 8){
 						FimDeJogoCBD4Avos();
 								
+					}else if(atual.Taça.Rodada < 10){
+						FimDeJogoCBD2Avos();
 					}
 
 				}else if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Liga)
@@ -1875,6 +1877,8 @@ namespace PelbeRex
 						}else if(atual.Taça.Rodada < 8){
 							FimDeJogoCBD4Avos();
 
+						}else if(atual.Taça.Rodada < 10){
+							FimDeJogoCBD2Avos();
 						}
 
 					}else if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Liga)
@@ -1897,7 +1901,8 @@ namespace PelbeRex
 
         /// <summary>
         /// Only the chave 0 instance advances the round, so the counter moves once per screen. A
-        /// league match advances all three divisions together.
+        /// league match advances all three divisions together. The calendar moves one date on, and
+        /// a cup round that the new round opens is drawn.
         /// </summary>
         public void Voltar()
         {
@@ -1906,6 +1911,15 @@ namespace PelbeRex
 				if (chave == 0)
 				{
 					atual.CopaContinental.Rodada = atual.CopaContinental.Rodada + 1;
+					atual.gameInfo.dataPos++;
+					if(atual.CopaContinental.Rodada == 6)
+						atual.CopaContinental.SortearQuartas(true);
+					if(atual.CopaContinental.Rodada == 8)
+						atual.CopaContinental.SortearSemiFinal(true);
+					if(atual.CopaContinental.Rodada == 10)
+						atual.CopaContinental.SortearFinal(true);
+					if(atual.CopaContinental.Rodada == 12)
+						atual.CopaContinental.Campeao(true);
 	               	atual.estado = AdmGeral.EstadoAtual.Jogo;
 	                Application.LoadLevel("Time1");
 				}
@@ -1914,6 +1928,19 @@ namespace PelbeRex
 				if (chave == 0)
 				{
 					atual.Taça.Rodada = atual.Taça.Rodada + 1;
+					atual.gameInfo.dataPos++;
+					if(atual.Taça.Rodada == 2)
+						atual.Taça.Sortear16Avos();
+					if(atual.Taça.Rodada == 4)
+						atual.Taça.SortearOitavas();
+					if(atual.Taça.Rodada == 6)
+						atual.Taça.SortearQuartasCDB();
+					if(atual.Taça.Rodada == 8)
+						atual.Taça.SortearSemiFinalCBD();
+					if(atual.Taça.Rodada == 10)
+						atual.Taça.SortearFinalCBD();
+					if(atual.Taça.Rodada == 12)
+						atual.Taça.DefinirCampeaoCBD();
 	                atual.estado = AdmGeral.EstadoAtual.Jogo;
 	                Application.LoadLevel("Time1");
 				}	
@@ -1926,6 +1953,7 @@ namespace PelbeRex
 					atual.LigaDivi2.Rodada = atual.LigaDivi2.Rodada + 1;
 				
 					atual.LigaDivi3.Rodada = atual.LigaDivi3.Rodada + 1;
+					atual.gameInfo.dataPos++;
 
 					atual.estado = AdmGeral.EstadoAtual.AdmGeral;
 	                Application.LoadLevel("Time1");
