@@ -1,0 +1,141 @@
+using System.Linq;
+using PelbeRex;
+using UnityEngine;
+using Xunit;
+
+// Jobs 8, 9 and 10: playing the calendar, the match days and the standings.
+public class SeasonTests
+{
+    static int Data { get { return Sessao.Adm.gameInfo.dataPos; } }
+
+    /// <summary>Plays the date on screen: Jogar, the 90 minutes, then Voltar back to the hub.</summary>
+    static void JogarData()
+    {
+        Sessao.Cmd("press AdminMeuTime.Jogar", "frames 95", "press Partida.Voltar chave=0");
+        Assert.Equal("Time1", Engine.CenaAtual);
+    }
+
+    [Fact]
+    public void PlayingADatePaysSalariesAtAMonthChangeAndOpensItsMatchDay()
+    {
+        Sessao.NoHub();
+        Sessao.Cmd("press AdminMeuTime.Jogar");
+        Assert.Equal(4, Data);
+        Assert.Equal("Copa do Brasil", Sessao.Texto("nomeCampeonato"));
+
+        Equipe outro = Sessao.Adm.LigaDivi3.Times[0];
+        int saldo = outro.saldoDisponivel;
+        Sessao.Cmd("press AdminMeuTime.Jogar");
+        Assert.Equal("CBD", Engine.CenaAtual);
+        Assert.Equal(saldo - outro.Jogadores.Sum(j => j.Salario), outro.saldoDisponivel);
+        Assert.Equal(11, Sessao.Adm.Minhaequipe.Titulares.Distinct().Count());
+    }
+
+    [Fact]
+    public void WorldCupDatesOnlyStepTheCalendar()
+    {
+        Sessao.NoHub();
+        Sessao.Adm.gameInfo.dataPos = 63;
+        Sessao.Cmd("press AdminMeuTime.AdmMeuTimeResumo", "press AdminMeuTime.Jogar");
+        Assert.Equal(64, Data);
+        Assert.Equal("Campeonato Mundial", Sessao.Texto("nomeCampeonato"));
+    }
+
+    [Fact]
+    public void MatchDayShowsTheFixturesBooksTheResultsAndGoesBack()
+    {
+        Sessao.NoHub();
+        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.Jogar", "press AdminMeuTime.Jogar", "frames 50");
+        Equipe meu = Sessao.Adm.Minhaequipe;
+        Assert.Equal("Campeonato Copa do Brasil 2016", Sessao.Texto("nomeCamp"));
+        Assert.Equal(meu.Nome, Sessao.Texto("TNC"));
+        Partida p = Object.FindObjectsOfType<Partida>().Single(x => x.ordem == 2);
+        Assert.Equal(meu.Nome, p.nome1.text);
+        Assert.Equal(meu.CorFundo, p.fundo1.color);
+        Assert.True(int.Parse(p.lTempo.text) > 30);
+        Assert.False(string.IsNullOrEmpty(Sessao.Texto("AcoesCasa") + Sessao.Texto("AcoesFora")));
+
+        int saldo = meu.saldoDisponivel;
+        Sessao.Cmd("frames 50");
+        Assert.Equal("90", p.lTempo.text);
+        Assert.All(Sessao.Adm.Taça.grupos.SelectMany(g => g.Times), e => Assert.Equal(1, e.jogosCBD32));
+        Assert.Equal(meu.pontosCBD32 == 3 ? 1 : 0, meu.vitoriasCBD32);
+        Assert.True(meu.saldoDisponivel > saldo);
+
+        Sessao.Cmd("press Partida.Proximo chave=0");
+        Assert.Equal("ClassificacaoCBD", Engine.CenaAtual);
+    }
+
+    [Fact]
+    public void MatchDaysMoveTheCalendarAndDrawTheCupRounds()
+    {
+        Sessao.NoHub();
+        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.Jogar");
+        int[] datas = { 7, 8, 10, 11, 13, 14, 16, 17 };
+        foreach (int proxima in datas)
+        {
+            JogarData();
+            Assert.Equal(proxima, Data);
+        }
+        Campeonato taca = Sessao.Adm.Taça;
+        Assert.Equal(5, taca.Rodada);
+        Assert.Equal(16, taca.avos16.Length);
+        Assert.Equal(8, taca.oitavas.Length);
+        Assert.All(taca.oitavas.SelectMany(o => o.Times), e => Assert.True(e.copa && e.jogosCBD16 == 2));
+        Assert.Equal(3, Sessao.Adm.LigaDivi1.Rodada);
+        Assert.All(Sessao.Adm.LigaDivi2.Times, e => Assert.Equal(3, e.jogosBrasileirao));
+        Assert.Empty(Engine.Erros);
+    }
+
+    [Fact]
+    public void CupSemiFinalResultsAreBooked()
+    {
+        Sessao.NoHub();
+        Campeonato taca = Sessao.Adm.Taça;
+        taca.Sortear16Avos();
+        taca.SortearOitavas();
+        taca.SortearQuartasCDB();
+        taca.SortearSemiFinalCBD();
+        taca.Rodada = 8;
+        Sessao.Adm.gameInfo.dataPos = 4;
+        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.Jogar", "frames 95");
+        Assert.Empty(Engine.Erros);
+        Assert.Equal(2, Object.FindObjectsOfType<Partida>().Length);
+        Assert.All(taca.semifinais.SelectMany(s => s.Times), e => Assert.Equal(1, e.jogosCBD2));
+    }
+
+    [Fact]
+    public void CupMatchDayJumpsToTheStandingsWhenNotWatchedAndNotPlaying()
+    {
+        Sessao.NoHub();
+        Sessao.Cmd("toggle verCBD off", "press AdminMeuTime.Jogar");
+        Sessao.Adm.Minhaequipe.copa = false;
+        Sessao.Cmd("press AdminMeuTime.Jogar", "frames 30");
+        Assert.Equal("ClassificacaoCBD", Engine.CenaAtual);
+    }
+
+    [Fact]
+    public void StandingsShowTheLeagueTheCupAndTheContinentalGroups()
+    {
+        Sessao.NoHub();
+        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.Jogar");
+        JogarData();
+        JogarData();
+        Sessao.Cmd("press AdminMeuTime.Jogar", "frames 95", "press Partida.Proximo chave=0");
+        Assert.Equal("Classificacao", Engine.CenaAtual);
+        Equipe lider = Sessao.Adm.LigaDivi1.Times[0];
+        Assert.Equal(lider.Nome, GameObject.Find("TabelaTime1").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Assert.Equal(lider.pontosBrasileirao.ToString(), GameObject.Find("TabelaTime1Ponto").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Assert.True(lider.pontosBrasileirao >= Sessao.Adm.LigaDivi1.Times[19].pontosBrasileirao);
+
+        Sessao.Cmd("pick ddCamps Copa do Brasil");
+        Assert.Contains(GameObject.Find("32avos1").GetComponentInChildren<UnityEngine.UI.Text>().text, Sessao.Adm.Taça.grupos[0].Times.Select(e => e.Nome));
+        Assert.Equal(Sessao.Adm.Taça.avos16[0].Times[0].Nome, GameObject.Find("16avos1").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Assert.Null(GameObject.Find("TabelaTime1"));
+
+        Sessao.Cmd("pick ddCamps Copa Libertadores da América");
+        Assert.Equal(Sessao.Adm.CopaContinental.grupos[1].Times[0].Nome, GameObject.Find("TabelaTime5").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Sessao.Cmd("press AdmGeral.AdmMeuTime");
+        Assert.Equal("Time1", Engine.CenaAtual);
+    }
+}

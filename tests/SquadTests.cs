@@ -1,0 +1,126 @@
+using System.Linq;
+using PelbeRex;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// Jobs 6, 7, 11 and 12: the squad, the settings, the market and the line-up screen.
+public class SquadTests
+{
+    [Fact]
+    public void PlayerDetailsAndReleaseToTheFreePool()
+    {
+        Sessao.NoHub();
+        Equipe meu = Sessao.Adm.Minhaequipe;
+        Jogador reserva = meu.Jogadores[1];
+        Sessao.Cmd("press AdminMeuTime.SetJogador1");
+        Assert.Equal(reserva.Nome, Sessao.Texto("nomeJogador"));
+        Assert.Equal(reserva.Forca.ToString(), Sessao.Texto("forçaJogador"));
+
+        Sessao.Cmd("press AdminMeuTime.Dispensar");
+        Assert.DoesNotContain(reserva, meu.Jogadores);
+        Assert.Contains(reserva, Sessao.Adm.galeiros.Jogadores);
+        Assert.Equal(15, GameObject.FindGameObjectsWithTag("ListaJogador").Length);
+    }
+
+    [Fact]
+    public void ReleaseStopsAtTheMinimumSquad()
+    {
+        Sessao.NoHub();
+        Equipe meu = Sessao.Adm.Minhaequipe;
+        Sessao.Cmd("press AdminMeuTime.SetJogador1", "press AdminMeuTime.Dispensar", "press AdminMeuTime.SetJogador0", "press AdminMeuTime.Dispensar");
+        Assert.Equal(15, meu.Jogadores.Count);
+        Assert.Equal("Não pode vender! O Elenco não pode ficar sem um goleiro", NPBinding.UI.Abertos.Single().Mensagem);
+
+        // Forwards: 3, one may go, then the alert.
+        int atacante = meu.Jogadores.FindIndex(j => j.posicao == Jogador.Posicao.Atacante);
+        Sessao.Cmd("press AdminMeuTime.SetJogador" + atacante, "press AdminMeuTime.Dispensar", "press AdminMeuTime.SetJogador" + atacante, "press AdminMeuTime.Dispensar");
+        Assert.Equal(2, meu.Jogadores.Count(j => j.posicao == Jogador.Posicao.Atacante));
+        Assert.Contains("2 Atacantes", NPBinding.UI.Abertos.Last().Mensagem);
+    }
+
+    [Fact]
+    public void AuctionSellsToABrazilianClubThatCanPayOrNobody()
+    {
+        Sessao.NoHub();
+        Equipe meu = Sessao.Adm.Minhaequipe;
+        Jogador vendido = meu.Jogadores[5];
+        int saldo = meu.saldoDisponivel;
+        Sessao.Cmd("press AdminMeuTime.SetJogador5", "press AdminMeuTime.LeiloarJogador");
+        Assert.DoesNotContain(vendido, meu.Jogadores);
+        Assert.Equal(saldo + vendido.preco / 2, meu.saldoDisponivel);
+        Equipe comprador = Sessao.Adm.Brasil.Single(e => e.Jogadores.Contains(vendido));
+        Assert.Equal("Vendido ao " + comprador.Nome + " por " + (vendido.preco / 2).ToString("c"), NPBinding.UI.Abertos.Single().Mensagem);
+
+        foreach (Equipe e in Sessao.Adm.Brasil) e.saldoDisponivel = 0;
+        int meia = meu.Jogadores.FindIndex(j => j.posicao == Jogador.Posicao.Meia);
+        Jogador ninguem = meu.Jogadores[meia];
+        Sessao.Cmd("press AdminMeuTime.SetJogador" + meia, "press AdminMeuTime.LeiloarJogador");
+        Assert.Contains(ninguem, meu.Jogadores);
+        Assert.Equal("Ninguem se interessou por seu jogador", NPBinding.UI.Abertos.Last().Mensagem);
+    }
+
+    [Fact]
+    public void SettingsLandInTheGameAndTheLabels()
+    {
+        Sessao.NoHub();
+        GameInfo info = Sessao.Adm.gameInfo;
+        Sessao.Cmd("slide sliderVelocidade 3", "slide sliderAutoSave 8", "toggle verCBD off", "toggle verLibertadores off", "toggle verMundial off");
+        Assert.Equal(3, info.velocidadeConfrontos);
+        Assert.Equal("3", Sessao.Texto("labelVelociade"));
+        Assert.Equal(8, info.autoSaveTurnos);
+        Assert.False(info.verJogosCBD || info.verJogosLibertadores || info.verJogosMundial);
+
+        Sessao.Cmd("toggle autoSave off");
+        Assert.False(info.autoSave);
+        Assert.False(Sessao.Script<AdminMeuTime>().sliderAutoSave.interactable);
+        Sessao.Cmd("press AdminMeuTime.AdmMeuTimeResumo");
+        Assert.False(Sessao.Script<AdminMeuTime>().sliderAutoSave.interactable);
+        Sessao.Cmd("toggle autoSave on");
+        Assert.True(Sessao.Script<AdminMeuTime>().sliderAutoSave.interactable);
+    }
+
+    [Fact]
+    public void MarketShowsAClubsSquadAndBuysWhatTheBalanceCovers()
+    {
+        Sessao.NoHub();
+        Equipe meu = Sessao.Adm.Minhaequipe;
+        Sessao.Cmd("press AdminMeuTime.AdmMeuTimeComprar");
+        Equipe america = Sessao.Adm.equipes.Single(e => e.NomeCurto == "AMÉRICA-MG");
+        Assert.Equal(america.Jogadores[0].Nome, GameObject.Find("Linha00").GetComponent<JogadorEditor>().nome.text);
+
+        Sessao.Cmd("pick ddTimes CLUBE 001");
+        Equipe outro = Sessao.Adm.equipes.Single(e => e.NomeCurto == "CLUBE 001");
+        Jogador alvo = outro.Jogadores[3];
+        Assert.Equal(alvo.Nome, GameObject.Find("Linha03").GetComponent<JogadorEditor>().nome.text);
+        meu.saldoDisponivel = alvo.preco;
+        Sessao.Cmd("press ComprarJogadores.SetJogador3", "press ComprarJogadores.Comprar");
+        Assert.Contains(alvo, meu.Jogadores);
+        Assert.DoesNotContain(alvo, outro.Jogadores);
+        Assert.Equal(0, meu.saldoDisponivel);
+
+        Jogador caro = outro.Jogadores[3];
+        Sessao.Cmd("press ComprarJogadores.SetJogador3", "press ComprarJogadores.Comprar", "press ComprarJogadores.ComprarComDinheiro");
+        Assert.Contains(caro, outro.Jogadores);
+        Assert.StartsWith("Você não tem dinheiro em caixa", NPBinding.UI.Abertos.Single().Mensagem);
+    }
+
+    [Fact]
+    public void LineUpShowsOneTokenPerPlayerOverItsFrame()
+    {
+        Sessao.NoHub();
+        Equipe meu = Sessao.Adm.Minhaequipe;
+        Sessao.Cmd("press AdminMeuTime.AdmMeuTimeEscalação");
+        DefinirTime d = Sessao.Script<DefinirTime>();
+        var fichas = d.canvas.GetComponentsInChildren<InfoJogador>();
+        Assert.Equal(meu.Jogadores.Count, fichas.Length);
+        Jogador goleiro = meu.Jogadores[0];
+        Text texto = fichas[0].GetComponentInChildren<Text>();
+        Assert.Equal("(G) " + goleiro.Nome + " " + goleiro.Forca, texto.text);
+        Assert.Equal(meu.CorFundo, texto.color);
+        Assert.Equal(d.framesElenco[3].transform.position.y, fichas[3].transform.position.y);
+
+        Sessao.Cmd("touch 100 100");
+        Assert.All(d.framesTitulares, f => Assert.Equal(Color.white, f.GetComponent<UnityEngine.UI.Image>().color));
+    }
+}
