@@ -65,7 +65,11 @@ public static class Program
                 s.value = float.Parse(Depois(resto), System.Globalization.CultureInfo.InvariantCulture);
                 Mudou(s);
                 break;
-            case "answer": NPBinding.UI.ResponderMaisAntigo(Antes(resto), Depois(resto)); Engine.TrocarPendente(); break;
+            case "answer":
+                string botao = NPBinding.UI.Abertos[0].Botoes.Where(b => resto == b || resto.StartsWith(b + " ")).OrderBy(b => b.Length).LastOrDefault() ?? resto;
+                NPBinding.UI.ResponderMaisAntigo(botao, resto.Substring(Math.Min(resto.Length, botao.Length + 1)));
+                Engine.TrocarPendente();
+                break;
             case "frames": Engine.Quadros(int.Parse(resto)); break;
             case "touch":
                 string[] xy = resto.Split(' ');
