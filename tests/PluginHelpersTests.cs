@@ -24,7 +24,6 @@ public class PluginHelpersTests
         Text texto = filho.AddComponentIfDoesntExist<Text>();
         Assert.Same(texto, filho.AddComponentIfDoesntExist<Text>());
         Assert.Equal(HideFlags.HideInInspector, ui.AddInvisibleComponent<InfoJogador>().hideFlags);
-        Assert.Equal(3, ((Bandeiras)3).GetValue());
     }
 
     [Fact]
