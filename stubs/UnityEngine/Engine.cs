@@ -211,15 +211,13 @@ namespace UnityEngine
 
     public class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
 
         /// <summary>Fails, as in Unity, when the rect does not fit inside the texture.</summary>
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
             if (rect.x < 0 || rect.y < 0 || rect.x + rect.width > texture.width || rect.y + rect.height > texture.height)
                 throw new ArgumentException("Could not create sprite: rect is outside the texture");
-            return new Sprite { texture = texture, rect = rect };
+            return new Sprite();
         }
     }
 

@@ -216,8 +216,6 @@ namespace UnityEngine
         }
 
         public Transform FindChild(string name) { return filhos.FirstOrDefault(t => t.name == name); }
-        public int childCount { get { return filhos.Count; } }
-        public Transform GetChild(int i) { return filhos[i]; }
         internal Transform Raiz() { return pai == null ? this : pai.Raiz(); }
     }
 
