@@ -44,19 +44,23 @@ public class SquadTests
     {
         Sessao.NoHub();
         Equipe meu = Sessao.Adm.Minhaequipe;
-        Jogador vendido = meu.Jogadores[5];
+        Jogador vendido = meu.Jogadores[15];
         int saldo = meu.saldoDisponivel;
-        Sessao.Cmd("press AdminMeuTime.SetJogador5", "press AdminMeuTime.LeiloarJogador");
+        Equipe[] pools = { Sessao.Adm.galeiros, Sessao.Adm.zagueiros, Sessao.Adm.laterais, Sessao.Adm.meias, Sessao.Adm.atacantes };
+        int livres = pools.Sum(p => p.Jogadores.Count);
+        Sessao.Cmd("press AdminMeuTime.SetJogador15", "press AdminMeuTime.LeiloarJogador");
         Assert.DoesNotContain(vendido, meu.Jogadores);
         Assert.Equal(saldo + vendido.preco / 2, meu.saldoDisponivel);
         Equipe comprador = Sessao.Adm.Brasil.Single(e => e.Jogadores.Contains(vendido));
         Assert.Equal("Vendido ao " + comprador.Nome + " por " + (vendido.preco / 2).ToString("c"), NPBinding.UI.Abertos.Single().Mensagem);
+        Assert.Equal(livres, pools.Sum(p => p.Jogadores.Count));
 
         foreach (Equipe e in Sessao.Adm.Brasil) e.saldoDisponivel = 0;
         int meia = meu.Jogadores.FindIndex(j => j.posicao == Jogador.Posicao.Meia);
         Jogador ninguem = meu.Jogadores[meia];
         Sessao.Cmd("press AdminMeuTime.SetJogador" + meia, "press AdminMeuTime.LeiloarJogador");
         Assert.Contains(ninguem, meu.Jogadores);
+        Assert.Equal(livres, pools.Sum(p => p.Jogadores.Count));
         Assert.Equal("Ninguem se interessou por seu jogador", NPBinding.UI.Abertos.Last().Mensagem);
     }
 

@@ -1196,30 +1196,6 @@ namespace PelbeRex
                             Debug.Log("ButtonPressed=" + _buttonPressed);
                         });
                     }
-                    // These checks read Jogadores[numero] after the loop, so after a sale they
-                    // look at whichever player now holds that index.
-                    if (atual.Minhaequipe.Jogadores[numero].posicao == Jogador.Posicao.Goleiro)
-                    {
-                        atual.galeiros.AdicionarJogador(atual.Minhaequipe.Jogadores[numero]);
-                    }
-                    if (atual.Minhaequipe.Jogadores[numero].posicao == Jogador.Posicao.Zagueiro)
-                    {
-                        atual.zagueiros.AdicionarJogador(atual.Minhaequipe.Jogadores[numero]);
-                    }
-                    if (atual.Minhaequipe.Jogadores[numero].posicao == Jogador.Posicao.Lateral)
-                    {
-                        atual.laterais.AdicionarJogador(atual.Minhaequipe.Jogadores[numero]);
-                    }
-                    if (atual.Minhaequipe.Jogadores[numero].posicao == Jogador.Posicao.Meia)
-                    {
-                        atual.meias.AdicionarJogador(atual.Minhaequipe.Jogadores[numero]);
-                    }
-                    if (atual.Minhaequipe.Jogadores[numero].posicao == Jogador.Posicao.Atacante)
-                    {
-                        atual.atacantes.AdicionarJogador(atual.Minhaequipe.Jogadores[numero]);
-
-                    }
-
                     // Redraws the rows and rebuilds the position lists, then clears the selection
                     // so a second press cannot act on a shifted index.
                     ListarJogadores();
