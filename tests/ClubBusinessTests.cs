@@ -144,12 +144,19 @@ public class ClubBusinessTests
         Sessao.NoHub();
         Sessao.Cmd("press Infos.SairDeFerias", "answer Cancelar");
         Assert.False(Sessao.Adm.gameInfo.deFerias);
-        Sessao.Cmd("press Infos.SairDeFerias", "answer Fim do Campeonato");
+        Sessao.Cmd("slide sliderVelocidade 1", "press Infos.SairDeFerias", "answer Fim do Campeonato");
         Assert.True(Sessao.Adm.gameInfo.deFerias);
         Assert.Equal(-2, Sessao.Adm.gameInfo.feriasFim);
         Sessao.Cmd("frames 30");
         Assert.Equal(4, Sessao.Adm.gameInfo.dataPos);
         Sessao.Cmd("frames 30");
         Assert.Equal("CBD", Engine.CenaAtual);
+        Sessao.Cmd("frames 200", "press AdmGeral.AdmMeuTime", "frames 230");
+        Assert.Equal("ClassificacaoCBD", Engine.CenaAtual);
+        Sessao.Cmd("press AdmGeral.AdmMeuTime", "frames 230");
+        Assert.Equal("Classificacao", Engine.CenaAtual);
+        Assert.Equal(9, Sessao.Adm.gameInfo.dataPos);
+        Assert.All(Sessao.Adm.Taça.grupos.SelectMany(g => g.Times), e => Assert.Equal(2, e.jogosCBD32));
+        Assert.All(Sessao.Adm.LigaDivi1.Times, e => Assert.Equal(1, e.jogosBrasileirao));
     }
 }

@@ -64,6 +64,10 @@ public class SeasonTests
 
         Sessao.Cmd("press Partida.Proximo chave=0");
         Assert.Equal("ClassificacaoCBD", Engine.CenaAtual);
+        Sessao.Cmd("press AdmGeral.AdmMeuTime");
+        Assert.Equal(7, Data);
+        Assert.Equal(1, Sessao.Adm.Taça.Rodada);
+        Assert.All(Sessao.Adm.Taça.grupos.SelectMany(g => g.Times), e => Assert.Equal(1, e.jogosCBD32));
     }
 
     [Fact]
@@ -112,6 +116,9 @@ public class SeasonTests
         Sessao.Adm.Minhaequipe.copa = false;
         Sessao.Cmd("press AdminMeuTime.Jogar", "frames 30");
         Assert.Equal("ClassificacaoCBD", Engine.CenaAtual);
+        Assert.All(Sessao.Adm.Taça.grupos.SelectMany(g => g.Times), e => Assert.Equal(1, e.jogosCBD32));
+        Sessao.Cmd("press AdmGeral.AdmMeuTime");
+        Assert.Equal(7, Data);
     }
 
     [Fact]

@@ -43,6 +43,7 @@ namespace PelbeRex
 
 		 bool atualizado;
 		 bool computado;
+		int dataDoJogo;
 
 		public Image[] timeAvatar1;
 		public Image[] time2;
@@ -408,6 +409,7 @@ namespace PelbeRex
 			Campeonato campeonato = null;		
 
 			tempoEntreMinutos = atual.gameInfo.velocidadeConfrontos;
+			dataDoJogo = atual.gameInfo.dataPos;
 			tempoEntreMinutosPassados = 0;
 
 			acoesTimeCasa = null;
@@ -1900,9 +1902,7 @@ namespace PelbeRex
         }//Termino Fixed Update
 
         /// <summary>
-        /// Only the chave 0 instance advances the round, so the counter moves once per screen. A
-        /// league match advances all three divisions together. The calendar moves one date on, and
-        /// a cup round that the new round opens is drawn.
+        /// Only the chave 0 instance leaves for Time1, ending the match day on the way.
         /// </summary>
         public void Voltar()
         {
@@ -1910,16 +1910,7 @@ namespace PelbeRex
 			{
 				if (chave == 0)
 				{
-					atual.CopaContinental.Rodada = atual.CopaContinental.Rodada + 1;
-					atual.gameInfo.dataPos++;
-					if(atual.CopaContinental.Rodada == 6)
-						atual.CopaContinental.SortearQuartas(true);
-					if(atual.CopaContinental.Rodada == 8)
-						atual.CopaContinental.SortearSemiFinal(true);
-					if(atual.CopaContinental.Rodada == 10)
-						atual.CopaContinental.SortearFinal(true);
-					if(atual.CopaContinental.Rodada == 12)
-						atual.CopaContinental.Campeao(true);
+					EncerrarRodada();
 	               	atual.estado = AdmGeral.EstadoAtual.Jogo;
 	                Application.LoadLevel("Time1");
 				}
@@ -1927,20 +1918,7 @@ namespace PelbeRex
 			{
 				if (chave == 0)
 				{
-					atual.Taça.Rodada = atual.Taça.Rodada + 1;
-					atual.gameInfo.dataPos++;
-					if(atual.Taça.Rodada == 2)
-						atual.Taça.Sortear16Avos();
-					if(atual.Taça.Rodada == 4)
-						atual.Taça.SortearOitavas();
-					if(atual.Taça.Rodada == 6)
-						atual.Taça.SortearQuartasCDB();
-					if(atual.Taça.Rodada == 8)
-						atual.Taça.SortearSemiFinalCBD();
-					if(atual.Taça.Rodada == 10)
-						atual.Taça.SortearFinalCBD();
-					if(atual.Taça.Rodada == 12)
-						atual.Taça.DefinirCampeaoCBD();
+					EncerrarRodada();
 	                atual.estado = AdmGeral.EstadoAtual.Jogo;
 	                Application.LoadLevel("Time1");
 				}	
@@ -1948,18 +1926,59 @@ namespace PelbeRex
 			{
 				if (chave == 0)
 				{
-								
-					atual.LigaDivi1.Rodada = atual.LigaDivi1.Rodada + 1;
-					atual.LigaDivi2.Rodada = atual.LigaDivi2.Rodada + 1;
-				
-					atual.LigaDivi3.Rodada = atual.LigaDivi3.Rodada + 1;
-					atual.gameInfo.dataPos++;
-
+					EncerrarRodada();
 					atual.estado = AdmGeral.EstadoAtual.AdmGeral;
 	                Application.LoadLevel("Time1");
 				}
 			}
 
+        }
+
+        /// <summary>
+        /// Ends the match day once, on a chave 0 instance and only while the calendar still stands
+        /// on the date this screen plays: the day's competition moves one round on (a league match
+        /// moves all three divisions together), the calendar moves one date on, and a cup round
+        /// that the new round opens is drawn. It runs after the day's results are booked and the
+        /// next scene is chosen.
+        /// </summary>
+        public void EncerrarRodada()
+        {
+			if(chave != 0 || atual.gameInfo.dataPos != dataDoJogo)
+				return;
+			if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Continental)
+			{
+				atual.CopaContinental.Rodada = atual.CopaContinental.Rodada + 1;
+				if(atual.CopaContinental.Rodada == 6)
+					atual.CopaContinental.SortearQuartas(true);
+				if(atual.CopaContinental.Rodada == 8)
+					atual.CopaContinental.SortearSemiFinal(true);
+				if(atual.CopaContinental.Rodada == 10)
+					atual.CopaContinental.SortearFinal(true);
+				if(atual.CopaContinental.Rodada == 12)
+					atual.CopaContinental.Campeao(true);
+			}else if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Copa)
+			{
+				atual.Taça.Rodada = atual.Taça.Rodada + 1;
+				if(atual.Taça.Rodada == 2)
+					atual.Taça.Sortear16Avos();
+				if(atual.Taça.Rodada == 4)
+					atual.Taça.SortearOitavas();
+				if(atual.Taça.Rodada == 6)
+					atual.Taça.SortearQuartasCDB();
+				if(atual.Taça.Rodada == 8)
+					atual.Taça.SortearSemiFinalCBD();
+				if(atual.Taça.Rodada == 10)
+					atual.Taça.SortearFinalCBD();
+				if(atual.Taça.Rodada == 12)
+					atual.Taça.DefinirCampeaoCBD();
+			}else if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Liga)
+			{
+				atual.LigaDivi1.Rodada = atual.LigaDivi1.Rodada + 1;
+				atual.LigaDivi2.Rodada = atual.LigaDivi2.Rodada + 1;
+				
+				atual.LigaDivi3.Rodada = atual.LigaDivi3.Rodada + 1;
+			}
+			atual.gameInfo.dataPos++;
         }
 
         /// <summary>
@@ -1991,6 +2010,8 @@ namespace PelbeRex
 	            {
 					Application.LoadLevel("Classificacao");
 	            }
+				if(jogoAtual.Tempo == 90)
+					EncerrarRodada();
 			}
         }
 

@@ -204,27 +204,46 @@ public class UIJogoManager : MonoBehaviour {
         if (tempo >= 0.5f && atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Continental && !atual.gameInfo.verJogosLibertadores && !atual.Minhaequipe.continental)
         {
             Application.LoadLevel("ClassificacaoLibertadores");
+            EncerrarRodada();
         }
         else if (tempo >= 0.5f && atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Copa && !atual.gameInfo.verJogosCBD && !atual.Minhaequipe.copa)
         {
             Application.LoadLevel("ClassificacaoCBD");
+            EncerrarRodada();
         }
         else if (tempo >= (1.8f * atual.gameInfo.velocidadeConfrontos) + 1.0f && atual.gameInfo.deFerias)
         {
             if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Continental)
             {
                 Application.LoadLevel("ClassificacaoLibertadores");
+                EncerrarRodada();
 
             }
             else if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Copa)
             {
                 Application.LoadLevel("ClassificacaoCBD");
+                EncerrarRodada();
             }
             else if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Liga)
             {
 				Application.LoadLevel("Classificacao");
+				EncerrarRodada();
             }
             
+        }
+    }
+
+    /// <summary>
+    /// Ends the match day through the scene's chave 0 Partida, once the standings scene is chosen.
+    /// </summary>
+    void EncerrarRodada()
+    {
+        foreach (Partida p in FindObjectsOfType<Partida>())
+        {
+            if (p.chave == 0)
+            {
+                p.EncerrarRodada();
+            }
         }
     }
 
