@@ -92,23 +92,26 @@ public class ClubBusinessTests
     public void SaveWritesTheFileAndLoadRestoresTheGame()
     {
         Sessao.NoHub();
+        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.Jogar", "press AdminMeuTime.Jogar", "frames 95", "press Partida.Voltar chave=0");
         Sessao.Cmd("press Infos.SaveOrdinario", "answer Salvar meu jogo");
-        Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "meu jogo.sav")));
-        Assert.Equal("Jogo salvo!", NPBinding.UI.Abertos.Single().Mensagem);
-
+        string pasta = Application.persistentDataPath;
+        Assert.True(File.Exists(Path.Combine(pasta, "meu jogo.sav")));
+        Assert.Equal("Jogo salvo!", NPBinding.UI.Abertos.Last().Mensagem);
         string clube = Meu.Nome;
-        Sessao.Cmd("answer Entendi", "press AdminMeuTime.Jogar");
-        Meu.saldoDisponivel = 1;
+        string[] confrontos = Sessao.Adm.Taça.grupos.Select(g => g.Final[1].Time1.Nome + "-" + g.Final[1].Time2.Nome).ToArray();
+        string adversario = Sessao.Texto("nome");
+
+        Sessao.Novo(pasta);
         Sessao.Cmd("press AdmGeral.SalvarCarregar");
-        Assert.Equal("meu jogo.sav", Sessao.Script<Carregar>().jogos.options.Single().text);
+        Assert.Contains("meu jogo.sav", Sessao.Script<Carregar>().jogos.options.Select(o => o.text));
         Sessao.Cmd("pick jogos meu jogo.sav", "press Carregar.CarregarJogo");
         Assert.Equal("Time1", Engine.CenaAtual);
-        Assert.Equal(0, Sessao.Adm.gameInfo.dataPos);
+        Assert.Equal(7, Sessao.Adm.gameInfo.dataPos);
         Assert.Equal(clube, Meu.Nome);
-        Assert.NotEqual(1, Meu.saldoDisponivel);
         Assert.Equal("Zeca Silva", Sessao.Adm.Treinado.Nome);
         Assert.Same(Meu, Sessao.Adm.LigaDivi1.Times.Single(e => e.Nome == clube));
-        Assert.Equal(32, Sessao.Adm.Taça.grupos.Length);
+        Assert.Equal(confrontos, Sessao.Adm.Taça.grupos.Select(g => g.Final[1].Time1.Nome + "-" + g.Final[1].Time2.Nome));
+        Assert.Equal(adversario, Sessao.Texto("nome"));
         Assert.Equal("CLUBE 003", Sessao.Texto("nomeTime"));
     }
 

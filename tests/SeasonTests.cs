@@ -56,10 +56,12 @@ public class SeasonTests
         Assert.False(string.IsNullOrEmpty(Sessao.Texto("AcoesCasa") + Sessao.Texto("AcoesFora")));
 
         int saldo = meu.saldoDisponivel;
+        var forcas = Sessao.Adm.Taça.grupos.SelectMany(g => g.Times).SelectMany(e => e.Jogadores).ToDictionary(j => j, j => j.Forca);
         Sessao.Cmd("frames 50");
         Assert.Equal("90", p.lTempo.text);
         Assert.All(Sessao.Adm.Taça.grupos.SelectMany(g => g.Times), e => Assert.Equal(1, e.jogosCBD32));
         Assert.Equal(meu.pontosCBD32 == 3 ? 1 : 0, meu.vitoriasCBD32);
+        Assert.All(Sessao.Adm.Taça.grupos.SelectMany(g => g.Times).Where(e => e.derrotasCBD32 == 1).SelectMany(e => e.Jogadores), j => Assert.Equal(forcas[j] - 1, j.Forca));
         Assert.True(meu.saldoDisponivel > saldo);
 
         Sessao.Cmd("press Partida.Proximo chave=0");
@@ -92,7 +94,7 @@ public class SeasonTests
     }
 
     [Fact]
-    public void CupSemiFinalResultsAreBooked()
+    public void CupSemiFinalsAndFinalAreBookedAndTheFinalsWinnerIsChampion()
     {
         Sessao.NoHub();
         Campeonato taca = Sessao.Adm.Taça;
@@ -101,11 +103,27 @@ public class SeasonTests
         taca.SortearQuartasCDB();
         taca.SortearSemiFinalCBD();
         taca.Rodada = 8;
+        Sessao.Cmd("slide sliderVelocidade 1");
         Sessao.Adm.gameInfo.dataPos = 4;
-        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.Jogar", "frames 95");
-        Assert.Empty(Engine.Erros);
-        Assert.Equal(2, Object.FindObjectsOfType<Partida>().Length);
-        Assert.All(taca.semifinais.SelectMany(s => s.Times), e => Assert.Equal(1, e.jogosCBD2));
+        JogarData();
+        JogarData();
+        Assert.All(taca.semifinais.SelectMany(s => s.Times), e => Assert.Equal(2, e.jogosCBD2));
+
+        Sessao.Adm.gameInfo.dataPos = 4;
+        JogarData();
+        Sessao.Cmd("press AdminMeuTime.Jogar", "frames 95");
+        Equipe[] finalistas = taca.finais[0].Times.ToArray();
+        int[] saldos = finalistas.Select(e => e.saldoDisponivel).ToArray();
+        Sessao.Cmd("press Partida.Proximo chave=0", "pick ddCamps Copa do Brasil");
+
+        Assert.All(finalistas, e => Assert.Equal(2, e.jogosCBD1));
+        Assert.Equal(finalistas[0].golsCBD1, finalistas[1].golsContraCBD1);
+        Equipe campeao = finalistas.OrderByDescending(e => e.pontosCBD1).ThenByDescending(e => e.saldoGolsCBD1).ThenByDescending(e => e.golsCBD1).ThenByDescending(e => e.Nome).First();
+        Equipe vice = finalistas.Single(e => e != campeao);
+        Assert.Equal(campeao.Nome, GameObject.Find("Campeao").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Assert.Equal(vice.Nome, GameObject.Find("ViceCampeao").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Assert.Equal(saldos[System.Array.IndexOf(finalistas, campeao)] + 15000000, campeao.saldoDisponivel);
+        Assert.True(campeao.mundial);
     }
 
     [Fact]

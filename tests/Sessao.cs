@@ -4,12 +4,13 @@ using UnityEngine;
 /// <summary>Starts the game as the host does and plays typed commands.</summary>
 static class Sessao
 {
-    public static void Novo()
+    /// <summary>A fresh start, as a new process of the game; a save folder may be kept.</summary>
+    public static void Novo(string pasta = null)
     {
         Engine.Reiniciar();
         NPBinding.UI.Abertos.Clear();
         NPBinding.Billing.LimparCompras();
-        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "pelberex-testes", Path.GetRandomFileName());
+        Application.persistentDataPath = pasta ?? Path.Combine(Path.GetTempPath(), "pelberex-testes", Path.GetRandomFileName());
         Cenas.RegistrarTodas();
         Engine.Carregar("NovoTreinador");
     }

@@ -969,26 +969,30 @@ namespace PelbeRex
 				LigaDivi1.Times = gameData.equipesSerieA;
 				LigaDivi1.Rodada = gameData.brasileiroRodada;
 				LigaDivi1.Final = gameData.calendarioSerieA;
-				LigaDivi1.AtualizarTabela();
+				LigaDivi1.AtualizarTabelaNome();
 
 				LigaDivi2.Times = gameData.equipesSerieB;
 				LigaDivi2.Rodada = gameData.brasileiroRodada;
 				LigaDivi2.Final = gameData.calendarioSerieB;
-				LigaDivi2.AtualizarTabela();
+				LigaDivi2.AtualizarTabelaNome();
 
 				LigaDivi3.Times = gameData.equipesSerieC;
 				LigaDivi3.Rodada = gameData.brasileiroRodada;
 				LigaDivi3.Final = gameData.calendarioSerieC;
-				LigaDivi3.AtualizarTabela();
+				LigaDivi3.AtualizarTabelaNome();
 
 				LigaDivi4.Times = gameData.equipesSerieD;
 				LigaDivi4.Rodada = gameData.brasileiroRodada;
 				LigaDivi4.Final = gameData.calendarioSerieD;
-				LigaDivi4.AtualizarTabela();
+				LigaDivi4.AtualizarTabelaNome();
 
 				CopaContinental = new Campeonato(4, "Copa Libertadores da América", Campeonatos.Continental, 16, gameData.equipesCBD);
 				Taça.Rodada = gameData.cbdRodada;
 				Taça.Sortear32Avos(gameData.equipesSerieA, gameData.equipesSerieB, gameData.equipesSerieC, gameData.equipesSerieD);
+				LigaDivi1.AtualizarTabela();
+				LigaDivi2.AtualizarTabela();
+				LigaDivi3.AtualizarTabela();
+				LigaDivi4.AtualizarTabela();
 				if(Taça.Rodada >= 2)
 					Taça.Sortear16Avos ();
 				if(Taça.Rodada >= 4)

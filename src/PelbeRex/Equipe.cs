@@ -475,6 +475,14 @@ namespace PelbeRex
         }
 
         /// <summary>
+        /// Atribui o valor do saldo de gols da Copa do Brasil na final. (golsPro - golsContra).
+        /// </summary>
+        public void SaldoGolsCBDFinal()
+        {
+            saldoGolsCBD1 = golsCBD1 - golsContraCBD1;
+        }
+
+        /// <summary>
         /// Maps cor1 to the background colour. Unknown codes keep the white default because the
         /// switch has no default branch.
         /// </summary>
@@ -988,6 +996,16 @@ namespace PelbeRex
             double pontosPossiveis = jogosCBD2 * 3;
             porcentagemCBD2 = pontosCBD2 * 100;
             porcentagemCBD2 = porcentagemCBD2 / pontosPossiveis;
+        }
+        /// <summary>
+        /// Same formula, for the final.
+        /// </summary>
+        public void PorcentagemDeVitoriasCBDFinal()
+        {
+            double pontosPerdidos = 0 + (vitoriasCBD1 * 3) + empatesCBD1;
+            double pontosPossiveis = jogosCBD1 * 3;
+            porcentagemCBD1 = pontosCBD1 * 100;
+            porcentagemCBD1 = porcentagemCBD1 / pontosPossiveis;
         }
 
         /// <summary>

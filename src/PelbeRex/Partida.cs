@@ -1749,6 +1749,8 @@ namespace PelbeRex
 								
 					}else if(atual.Taça.Rodada < 10){
 						FimDeJogoCBD2Avos();
+					}else if(atual.Taça.Rodada < 12){
+						FimDeJogoCBDFinal();
 					}
 
 				}else if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Liga)
@@ -1881,6 +1883,8 @@ namespace PelbeRex
 
 						}else if(atual.Taça.Rodada < 10){
 							FimDeJogoCBD2Avos();
+						}else if(atual.Taça.Rodada < 12){
+							FimDeJogoCBDFinal();
 						}
 
 					}else if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Liga)
@@ -2391,6 +2395,10 @@ namespace PelbeRex
 				{
 					j.Up(true);
 				}
+				foreach(Jogador j in timecasa.Jogadores)
+				{
+					j.Up(false);
+				}
             }
             else
             {
@@ -2648,6 +2656,68 @@ namespace PelbeRex
 
              jogoAtual.TimeCasa.PorcentagemDeVitoriasCBD2Avos();
              jogoAtual.TimeFora.PorcentagemDeVitoriasCBD2Avos();
+        }
+
+        public void FimDeJogoCBDFinal()
+        {
+			if(timecasa.estadio != null)
+			{
+				AdicionarBilheteria ();
+			}
+
+            computado = true;
+            jogoAtual.TimeCasa.golsCBD1 += jogoAtual.Gols1;
+            jogoAtual.TimeFora.golsCBD1 += jogoAtual.Gols2;
+            jogoAtual.TimeCasa.golsContraCBD1 += jogoAtual.Gols2;
+            jogoAtual.TimeFora.golsContraCBD1 += jogoAtual.Gols1;
+
+            jogoAtual.TimeCasa.SaldoGolsCBDFinal();
+            jogoAtual.TimeFora.SaldoGolsCBDFinal();
+
+            if (jogoAtual.Gols1 > jogoAtual.Gols2)
+            {
+                 jogoAtual.TimeCasa.pontosCBD1 += 3;
+                 jogoAtual.TimeCasa.vitoriasCBD1++;
+                 jogoAtual.TimeFora.derrotasCBD1++;
+
+				foreach(Jogador j in timecasa.Jogadores)
+				{
+					j.Up(true);
+				}
+				foreach(Jogador j in timeFora.Jogadores)
+				{
+					j.Up(false);
+				}
+            }
+            else if (jogoAtual.Gols1 < jogoAtual.Gols2)
+            {
+                 jogoAtual.TimeFora.pontosCBD1 += 3;
+                 jogoAtual.TimeCasa.derrotasCBD1++;
+                 jogoAtual.TimeFora.vitoriasCBD1++;
+
+				foreach(Jogador j in timeFora.Jogadores)
+				{
+					j.Up(true);
+				}
+				foreach(Jogador j in timecasa.Jogadores)
+				{
+					j.Up(false);
+				}
+
+            }
+            else
+            {
+                 jogoAtual.TimeCasa.pontosCBD1++;
+                 jogoAtual.TimeFora.pontosCBD1++;
+                 jogoAtual.TimeCasa.empatesCBD1++;
+                 jogoAtual.TimeFora.empatesCBD1++;
+            }
+
+             jogoAtual.TimeCasa.jogosCBD1++;
+             jogoAtual.TimeFora.jogosCBD1++;
+
+             jogoAtual.TimeCasa.PorcentagemDeVitoriasCBDFinal();
+             jogoAtual.TimeFora.PorcentagemDeVitoriasCBDFinal();
         }
 
         /// <summary>
