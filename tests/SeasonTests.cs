@@ -163,4 +163,35 @@ public class SeasonTests
         Sessao.Cmd("press AdmGeral.AdmMeuTime");
         Assert.Equal("Time1", Engine.CenaAtual);
     }
+
+    [Fact]
+    public void TheNextSeasonStartsWhenTheCalendarWraps()
+    {
+        Sessao.NoHub();
+        AdmGeral adm = Sessao.Adm;
+        string[] confrontos = adm.Taça.grupos.Select(g => g.Times[0].Nome + "-" + g.Times[1].Nome).ToArray();
+        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.Jogar");
+        JogarData();
+        JogarData();
+        adm.gameInfo.dataPos = 64;
+        Sessao.Cmd("press AdminMeuTime.Jogar");
+        Assert.Equal(0, Data);
+        Assert.Equal(1, adm.gameInfo.anos);
+        Assert.Equal("Pré Temporada", Sessao.Texto("nomeCampeonato"));
+        Assert.Equal(0, adm.Taça.Rodada + adm.LigaDivi1.Rodada + adm.CopaContinental.Rodada);
+        Assert.Equal(confrontos, adm.Taça.grupos.Select(g => g.Times[0].Nome + "-" + g.Times[1].Nome));
+        Assert.All(adm.Taça.grupos.SelectMany(g => g.Times), e => Assert.True(e.copa && e.jogosCBD32 == 0));
+        Assert.All(adm.Brasil, e => Assert.Equal(0, e.jogosBrasileirao));
+
+        Sessao.Cmd("press AdminMeuTime.Jogar", "press AdminMeuTime.Jogar");
+        Assert.Equal("Libertadores", Engine.CenaAtual);
+        Assert.Equal("Campeonato Copa Libertadores da América 2017", Sessao.Texto("nomeCamp"));
+        Sessao.Cmd("frames 95", "press Partida.Voltar chave=0");
+        Assert.All(adm.CopaContinental.grupos.SelectMany(g => g.Times), e => Assert.Equal(1, e.jogosLibertadoresGrupo));
+        for (int i = 0; i < 7; i++) JogarData();
+        Sessao.Cmd("press AdminMeuTime.Jogar", "frames 95", "press Partida.Proximo chave=0", "pick ddCamps Copa Libertadores da América");
+        Assert.Equal(6, adm.CopaContinental.Rodada);
+        Assert.Equal(adm.CopaContinental.quartas[0].Times[0].NomeCurto, GameObject.Find("Quartas1-1").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Assert.Empty(Engine.Erros);
+    }
 }

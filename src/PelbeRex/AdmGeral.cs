@@ -510,6 +510,52 @@ namespace PelbeRex
 
 		#endregion
 
+		/// <summary>
+		/// Draws the cup's first round as a new game does, from the league lists in name order, and
+		/// puts the leagues back in table order.
+		/// </summary>
+		private void SortearCopaPorNome()
+		{
+			LigaDivi1.AtualizarTabelaNome();
+			LigaDivi2.AtualizarTabelaNome();
+			LigaDivi3.AtualizarTabelaNome();
+			LigaDivi4.AtualizarTabelaNome();
+			Taça.Sortear32Avos(LigaDivi1.Times, LigaDivi2.Times, LigaDivi3.Times, LigaDivi4.Times);
+			LigaDivi1.AtualizarTabela();
+			LigaDivi2.AtualizarTabela();
+			LigaDivi3.AtualizarTabela();
+			LigaDivi4.AtualizarTabela();
+		}
+
+		/// <summary>
+		/// Starts the next season when the calendar wraps: the year moves on, every club's counters
+		/// are zeroed, the leagues start again from round 0 with their fixtures, the cup from a new
+		/// first round with every club that it draws in the cup again, and the continental cup from
+		/// its groups.
+		/// </summary>
+		public void NovaTemporada()
+		{
+			gameInfo.anos++;
+			foreach (Equipe e in equipes)
+			{
+				e.Resetar();
+			}
+			LigaDivi1.Rodada = 0;
+			LigaDivi2.Rodada = 0;
+			LigaDivi3.Rodada = 0;
+			LigaDivi4.Rodada = 0;
+			SortearCopaPorNome();
+			Taça.Rodada = 0;
+			foreach (Campeonato grupo in Taça.grupos)
+			{
+				foreach (Equipe e in grupo.Times)
+				{
+					e.copa = true;
+				}
+			}
+			CopaContinental.Rodada = 0;
+		}
+
 		private void CriarCampeonatos(Paises pais)
 		{
 			List<Equipe> continental = new List<Equipe> ();
@@ -969,30 +1015,26 @@ namespace PelbeRex
 				LigaDivi1.Times = gameData.equipesSerieA;
 				LigaDivi1.Rodada = gameData.brasileiroRodada;
 				LigaDivi1.Final = gameData.calendarioSerieA;
-				LigaDivi1.AtualizarTabelaNome();
+				LigaDivi1.AtualizarTabela();
 
 				LigaDivi2.Times = gameData.equipesSerieB;
 				LigaDivi2.Rodada = gameData.brasileiroRodada;
 				LigaDivi2.Final = gameData.calendarioSerieB;
-				LigaDivi2.AtualizarTabelaNome();
+				LigaDivi2.AtualizarTabela();
 
 				LigaDivi3.Times = gameData.equipesSerieC;
 				LigaDivi3.Rodada = gameData.brasileiroRodada;
 				LigaDivi3.Final = gameData.calendarioSerieC;
-				LigaDivi3.AtualizarTabelaNome();
+				LigaDivi3.AtualizarTabela();
 
 				LigaDivi4.Times = gameData.equipesSerieD;
 				LigaDivi4.Rodada = gameData.brasileiroRodada;
 				LigaDivi4.Final = gameData.calendarioSerieD;
-				LigaDivi4.AtualizarTabelaNome();
+				LigaDivi4.AtualizarTabela();
 
 				CopaContinental = new Campeonato(4, "Copa Libertadores da América", Campeonatos.Continental, 16, gameData.equipesCBD);
 				Taça.Rodada = gameData.cbdRodada;
-				Taça.Sortear32Avos(gameData.equipesSerieA, gameData.equipesSerieB, gameData.equipesSerieC, gameData.equipesSerieD);
-				LigaDivi1.AtualizarTabela();
-				LigaDivi2.AtualizarTabela();
-				LigaDivi3.AtualizarTabela();
-				LigaDivi4.AtualizarTabela();
+				SortearCopaPorNome();
 				if(Taça.Rodada >= 2)
 					Taça.Sortear16Avos ();
 				if(Taça.Rodada >= 4)

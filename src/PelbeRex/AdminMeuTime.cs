@@ -160,6 +160,7 @@ namespace PelbeRex
             if (atual.gameInfo.dataPos == 65)
             {
                 atual.gameInfo.dataPos = 0;
+                atual.NovaTemporada();
             }
             // Autosave runs on every calendar position that is a multiple of autoSaveTurnos,
             // skipping position 0; with autoSaveTurnos 10 it saves at 10, 20, 30 and so on. The
