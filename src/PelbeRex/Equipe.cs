@@ -1002,7 +1002,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasCBDFinal()
         {
-            double pontosPerdidos = 0 + (vitoriasCBD1 * 3) + empatesCBD1;
             double pontosPossiveis = jogosCBD1 * 3;
             porcentagemCBD1 = pontosCBD1 * 100;
             porcentagemCBD1 = porcentagemCBD1 / pontosPossiveis;
