@@ -90,6 +90,11 @@ public class SeasonTests
         Assert.All(taca.oitavas.SelectMany(o => o.Times), e => Assert.True(e.copa && e.jogosCBD16 == 2));
         Assert.Equal(3, Sessao.Adm.LigaDivi1.Rodada);
         Assert.All(Sessao.Adm.LigaDivi2.Times, e => Assert.Equal(3, e.jogosBrasileirao));
+        Assert.All(new[] { Sessao.Adm.LigaDivi1, Sessao.Adm.LigaDivi2, Sessao.Adm.LigaDivi3 }.SelectMany(l => l.Times), e =>
+        {
+            Assert.Equal(11, e.Titulares.Distinct().Count());
+            Assert.All(e.Titulares, j => Assert.Contains(j, e.Jogadores));
+        });
         Assert.Empty(Engine.Erros);
     }
 

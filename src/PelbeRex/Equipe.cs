@@ -614,9 +614,13 @@ namespace PelbeRex
         /// </summary>
         public void DefinirTimeTitular()
         {
-            // Only the starting list is emptied here. The position lists keep whatever they
-            // already held.
+            // The starting list and the position lists are emptied, so no player is added twice.
             Titulares.Clear();
+            Goleiros.Clear();
+            Zagueiros.Clear();
+            Laterais.Clear();
+            Meias.Clear();
+            Atacantes.Clear();
 
             // organiza os jogadores em sua posições
             foreach (Jogador jog in Jogadores)
