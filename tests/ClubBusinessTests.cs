@@ -110,6 +110,7 @@ public class ClubBusinessTests
         Assert.Equal(clube, Meu.Nome);
         Assert.Equal("Zeca Silva", Sessao.Adm.Treinado.Nome);
         Assert.Same(Meu, Sessao.Adm.LigaDivi1.Times.Single(e => e.Nome == clube));
+        Assert.Same(Sessao.Adm.LigaDivi1.Times, Sessao.Adm.Taça.Times);
         Assert.Equal(confrontos, Sessao.Adm.Taça.grupos.Select(g => g.Final[1].Time1.Nome + "-" + g.Final[1].Time2.Nome));
         Assert.Equal(adversario, Sessao.Texto("nome"));
         Assert.Equal("CLUBE 003", Sessao.Texto("nomeTime"));

@@ -50,9 +50,10 @@ public class SquadTests
         int livres = pools.Sum(p => p.Jogadores.Count);
         Sessao.Cmd("press AdminMeuTime.SetJogador15", "press AdminMeuTime.LeiloarJogador");
         Assert.DoesNotContain(vendido, meu.Jogadores);
-        Assert.Equal(saldo + vendido.preco / 2, meu.saldoDisponivel);
+        int recebido = meu.saldoDisponivel - saldo;
+        Assert.InRange(recebido, vendido.preco / 2 + vendido.preco / 2 / 100, vendido.preco / 2 + vendido.preco / 2 / 100 * 19);
         Equipe comprador = Sessao.Adm.Brasil.Single(e => e.Jogadores.Contains(vendido));
-        Assert.Equal("Vendido ao " + comprador.Nome + " por " + (vendido.preco / 2).ToString("c"), NPBinding.UI.Abertos.Single().Mensagem);
+        Assert.Equal("Vendido ao " + comprador.Nome + " por " + recebido.ToString("c"), NPBinding.UI.Abertos.Single().Mensagem);
         Assert.Equal(livres, pools.Sum(p => p.Jogadores.Count));
 
         foreach (Equipe e in Sessao.Adm.Brasil) e.saldoDisponivel = 0;
@@ -62,6 +63,45 @@ public class SquadTests
         Assert.Contains(ninguem, meu.Jogadores);
         Assert.Equal(livres, pools.Sum(p => p.Jogadores.Count));
         Assert.Equal("Ninguem se interessou por seu jogador", NPBinding.UI.Abertos.Last().Mensagem);
+    }
+
+    /// <summary>Opens the hub on offer date 1 until an offer dialog shows; null if none came.</summary>
+    static VoxelBusters.NativePlugins.Dialogo Oferta()
+    {
+        for (int i = 0; i < 300 && NPBinding.UI.Abertos.Count == 0; i++)
+        {
+            Sessao.Adm.gameInfo.dataPos = 1;
+            Sessao.Adm.gameInfo.ofertado = false;
+            Sessao.Cmd("press AdminMeuTime.AdmMeuTimeResumo");
+        }
+        return NPBinding.UI.Abertos.SingleOrDefault();
+    }
+
+    [Fact]
+    public void OfferSellsOnlyWhenAcceptedAndNeverBelowTheMinimumSquad()
+    {
+        Sessao.NoHub();
+        Equipe meu = Sessao.Adm.Minhaequipe;
+        int saldo = meu.saldoDisponivel;
+        Assert.NotNull(Oferta());
+        Sessao.Cmd("answer Recusar");
+        Assert.Equal(16, meu.Jogadores.Count);
+        Assert.Equal(saldo, meu.saldoDisponivel);
+
+        VoxelBusters.NativePlugins.Dialogo oferta = Oferta();
+        Jogador vendido = meu.Jogadores.Single(j => j.Nome == oferta.Titulo);
+        Sessao.Cmd("answer Aceitar");
+        Assert.DoesNotContain(vendido, meu.Jogadores);
+        Assert.Contains(vendido, Sessao.Adm.equipes.Single(e => oferta.Mensagem.StartsWith("O " + e.Nome + " fez")).Jogadores);
+        Assert.True(meu.saldoDisponivel > saldo + vendido.preco);
+
+        // On holiday an offer sells at once, but not a player the squad cannot lose.
+        int[] minimo = { 1, 2, 2, 4, 2 };
+        foreach (Jogador j in meu.Jogadores.ToList())
+            if (meu.Jogadores.Count(k => k.posicao == j.posicao) > minimo[(int)j.posicao]) meu.Jogadores.Remove(j);
+        Sessao.Adm.gameInfo.deFerias = true;
+        Assert.Null(Oferta());
+        Assert.Equal(11, meu.Jogadores.Count);
     }
 
     [Fact]
@@ -102,11 +142,19 @@ public class SquadTests
         Assert.Contains(alvo, meu.Jogadores);
         Assert.DoesNotContain(alvo, outro.Jogadores);
         Assert.Equal(0, meu.saldoDisponivel);
+        Sessao.Cmd("press ComprarJogadores.Comprar");
+        Assert.Empty(NPBinding.UI.Abertos);
 
         Jogador caro = outro.Jogadores[3];
         Sessao.Cmd("press ComprarJogadores.SetJogador3", "press ComprarJogadores.Comprar", "press ComprarJogadores.ComprarComDinheiro");
         Assert.Contains(caro, outro.Jogadores);
         Assert.StartsWith("Você não tem dinheiro em caixa", NPBinding.UI.Abertos.Single().Mensagem);
+
+        // A pick does not carry over to another club's list.
+        int elenco = meu.Jogadores.Count;
+        meu.saldoDisponivel = 1000000000;
+        Sessao.Cmd("answer OK", "press ComprarJogadores.SetJogador3", "pick ddTimes CLUBE 002", "press ComprarJogadores.Comprar");
+        Assert.Equal(elenco, meu.Jogadores.Count);
     }
 
     [Fact]

@@ -756,7 +756,7 @@ namespace PelbeRex
 			equipe.Meias[0].titularAtual = Jogador.Titularidade.titular;
 			equipe.Atacantes[1].titularAtual = Jogador.Titularidade.titular;
 			equipe.Atacantes[0].titularAtual = Jogador.Titularidade.titular;
-			if(equipe.Goleiros.Count == 2)
+			if(equipe.Goleiros.Count >= 2)
 				equipe.Goleiros[1].titularAtual = Jogador.Titularidade.reserva;
 			if (equipe.Goleiros.Count >= 3)
 				equipe.Goleiros[2].titularAtual = Jogador.Titularidade.segundoReserva;
@@ -764,7 +764,7 @@ namespace PelbeRex
 				equipe.Goleiros[3].titularAtual = Jogador.Titularidade.terceiroReserva;
 			if (equipe.Goleiros.Count >= 5)
 				equipe.Goleiros[4].titularAtual = Jogador.Titularidade.naoInteressa;
-			if(equipe.Zagueiros.Count == 3)
+			if(equipe.Zagueiros.Count >= 3)
 				equipe.Zagueiros[2].titularAtual = Jogador.Titularidade.reserva;
 			if (equipe.Zagueiros.Count >= 4)
 				equipe.Zagueiros[3].titularAtual = Jogador.Titularidade.segundoReserva;
@@ -776,7 +776,7 @@ namespace PelbeRex
 				equipe.Zagueiros[6].titularAtual = Jogador.Titularidade.naoInteressa;
 			if (equipe.Zagueiros.Count >= 8)
 				equipe.Zagueiros[7].titularAtual = Jogador.Titularidade.naoInteressa;
-			if(equipe.Laterais.Count == 3)
+			if(equipe.Laterais.Count >= 3)
 				equipe.Laterais[2].titularAtual = Jogador.Titularidade.reserva;
 			if (equipe.Laterais.Count >= 4)
 				equipe.Laterais[3].titularAtual = Jogador.Titularidade.segundoReserva;
@@ -788,7 +788,7 @@ namespace PelbeRex
 				equipe.Laterais[6].titularAtual = Jogador.Titularidade.naoInteressa;
 			if (equipe.Laterais.Count >= 8)
 				equipe.Laterais[7].titularAtual = Jogador.Titularidade.naoInteressa;
-			if(equipe.Atacantes.Count == 3)
+			if(equipe.Atacantes.Count >= 3)
 				equipe.Atacantes[2].titularAtual = Jogador.Titularidade.reserva;
 			if (equipe.Atacantes.Count >= 4)
 				equipe.Atacantes[3].titularAtual = Jogador.Titularidade.segundoReserva;
@@ -800,7 +800,7 @@ namespace PelbeRex
 				equipe.Atacantes[6].titularAtual = Jogador.Titularidade.naoInteressa;
 			if (equipe.Atacantes.Count >= 8)
 				equipe.Atacantes[7].titularAtual = Jogador.Titularidade.naoInteressa;
-			if(equipe.Meias.Count == 5)
+			if(equipe.Meias.Count >= 5)
 				equipe.Meias[4].titularAtual = Jogador.Titularidade.reserva;
 			if (equipe.Meias.Count >= 6)
 				equipe.Meias[5].titularAtual = Jogador.Titularidade.segundoReserva;
@@ -998,7 +998,7 @@ namespace PelbeRex
 			{
 				BinaryFormatter bf = new BinaryFormatter ();
 
-				FileStream fileStream = File.Open(arquivo, FileMode.Open);
+				using FileStream fileStream = File.Open(arquivo, FileMode.Open);
 
 				GameData gameData;
 				gameData = (GameData)bf.Deserialize(fileStream);
@@ -1011,7 +1011,7 @@ namespace PelbeRex
 				LigaDivi1 = new Campeonato(0, "Brasileiro - Serie A", Campeonatos.Liga, 20, gameData.equipesSerieA);
 				LigaDivi2 = new Campeonato(1, "Brasileiro - Serie B", Campeonatos.Liga, 20, gameData.equipesSerieB);
 				LigaDivi3 = new Campeonato(2, "Brasileiro - Serie C", Campeonatos.Liga, 20, gameData.equipesSerieC);
-				LigaDivi4 = new Campeonato(6, "Brasileiro - Serie D", Campeonatos.Liga, 20, gameData.equipesSerieD);
+				LigaDivi4 = new Campeonato(6, "Brasileiro - Serie D", Campeonatos.Liga, 4, gameData.equipesSerieD);
 				LigaDivi1.Times = gameData.equipesSerieA;
 				LigaDivi1.Rodada = gameData.brasileiroRodada;
 				LigaDivi1.Final = gameData.calendarioSerieA;
@@ -1032,7 +1032,7 @@ namespace PelbeRex
 				LigaDivi4.Final = gameData.calendarioSerieD;
 				LigaDivi4.AtualizarTabela();
 
-				CopaContinental = new Campeonato(4, "Copa Libertadores da América", Campeonatos.Continental, 16, gameData.equipesCBD);
+				Taça = new Campeonato(3, "Copa do Brasil", Campeonatos.Copa, 64, gameData.equipesCBD);
 				Taça.Rodada = gameData.cbdRodada;
 				SortearCopaPorNome();
 				if(Taça.Rodada >= 2)

@@ -304,22 +304,29 @@ namespace PelbeRex
             int chanceVende = UnityEngine.Random.Range(0, 20);
             // The player on offer is drawn once, before any buyer is looked for, so every buyer
             // tried in the loops below bids for the same player.
-            int jogadorVendavel = UnityEngine.Random.Range(0, (minhaEquipe.Jogadores.Count - 1));
+            int jogadorVendavel = UnityEngine.Random.Range(0, minhaEquipe.Jogadores.Count);
             int valorJogador = atual.Minhaequipe.Jogadores[jogadorVendavel].preco;
+            Jogador vendavel = atual.Minhaequipe.Jogadores[jogadorVendavel];
+            // No offer comes for a player the squad cannot lose: 1 goalkeeper, 2 centre backs, 2
+            // full backs, 4 midfielders and 2 forwards must stay, as in Dispensar and LeiloarJogador.
+            if (atual.Minhaequipe.Jogadores.FindAll(j => j.posicao == vendavel.posicao).Count <= new int[] { 1, 2, 2, 4, 2 }[(int)vendavel.posicao])
+            {
+                return;
+            }
             if (chanceVende == 0 || chanceVende == 1)
             {
                 // Tries at most 50 random clubs; if none qualifies, no offer is made and ofertado
                 // keeps its previous value.
                 while (contadorAux < 50)
                 {
-                    venda = atual.Brasil[UnityEngine.Random.Range(0, (atual.Brasil.Count - 1))];
+                    venda = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count)];
                     contadorAux++;
                     // A buyer qualifies only if half of its available balance covers the player's
                     // price; with price 1000 the club needs a balance of at least 2000.
                     if (venda != atual.Minhaequipe && venda.saldoDisponivel / 2 >= atual.Minhaequipe.Jogadores[jogadorVendavel].preco)
                     {
                         int valorOferta = UnityEngine.Random.Range(10, 40);
-                        valorJogador = valorJogador + valorOferta / 100;
+                        valorJogador = valorJogador + valorJogador / 100 * valorOferta;
                         // When the player is not on vacation the choice is left to the dialog;
                         // while on vacation the sale goes through at once without asking.
                         if (!atual.gameInfo.deFerias)
@@ -328,8 +335,12 @@ namespace PelbeRex
                             {
                                 Debug.Log("Alert dialog closed");
                                 Debug.Log("ButtonPressed=" + _buttonPressed);
-                                if (_buttonPressed == menuVenda[0])
+                                if (_buttonPressed == menuVenda[0] && atual.Minhaequipe.Jogadores.Remove(vendavel))
                                 {
+                                    venda.Jogadores.Add(vendavel);
+                                    atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
+                                    ListarJogadores();
+                                    AtualizarListas();
                                 }
                                 else if (_buttonPressed == menuVenda[1])
                                 {
@@ -356,18 +367,22 @@ namespace PelbeRex
                 // always ends after one pass.
                 while (contadorAux < 50)
                 {
-                    venda = atual.Brasil[UnityEngine.Random.Range(0, atual.Espanha.Count - 1)];
+                    venda = atual.Espanha[UnityEngine.Random.Range(0, atual.Espanha.Count)];
                     contadorAux++;
                     int valorOferta = UnityEngine.Random.Range(50, 120);
-                    valorJogador = valorJogador + valorOferta / 100;
+                    valorJogador = valorJogador + valorJogador / 100 * valorOferta;
                     if (!atual.gameInfo.deFerias)
                     {
                         NPBinding.UI.ShowAlertDialogWithMultipleButtons(atual.Minhaequipe.Jogadores[jogadorVendavel].Nome, "O " + venda.Nome + " fez uma proposta por " + atual.Minhaequipe.Jogadores[jogadorVendavel].Nome + "(" + atual.Minhaequipe.Jogadores[jogadorVendavel].Forca + ") de " + valorJogador.ToString("c") + " deseja ceitar?", menuVenda, delegate(string _buttonPressed)
                         {
                             Debug.Log("Alert dialog closed");
                             Debug.Log("ButtonPressed=" + _buttonPressed);
-                            if (_buttonPressed == menuVenda[0])
+                            if (_buttonPressed == menuVenda[0] && atual.Minhaequipe.Jogadores.Remove(vendavel))
                             {
+                                venda.Jogadores.Add(vendavel);
+                                atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
+                                ListarJogadores();
+                                AtualizarListas();
                             }
                             else if (_buttonPressed == menuVenda[1])
                             {
@@ -375,11 +390,14 @@ namespace PelbeRex
 
                         });
                     }
-                    // These lines run whether or not the dialog was shown, so this kind of offer
-                    // always moves the player and credits the money.
-                    venda.Jogadores.Add(atual.Minhaequipe.Jogadores[jogadorVendavel]);
-                    atual.Minhaequipe.Jogadores.RemoveAt(jogadorVendavel);
-                    atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
+                    else
+                    {
+                        // As in the first kind of offer, the sale goes through at once only while
+                        // on vacation.
+                        venda.Jogadores.Add(atual.Minhaequipe.Jogadores[jogadorVendavel]);
+                        atual.Minhaequipe.Jogadores.RemoveAt(jogadorVendavel);
+                        atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
+                    }
                     atual.gameInfo.ofertado = true;
                     break;
 
@@ -492,8 +510,6 @@ namespace PelbeRex
                         minhaEquipe.Titulares.Add(minhaEquipe.Meias[0]);
                         minhaEquipe.Titulares.Add(minhaEquipe.Atacantes[1]);
                         minhaEquipe.Titulares.Add(minhaEquipe.Atacantes[0]);
-
-                        atual.JogoLibertadores();
                     }
                     else
                     {
@@ -1163,19 +1179,20 @@ namespace PelbeRex
                     Equipe venda = atual.Minhaequipe;
                     int valorJogador = atual.Minhaequipe.Jogadores[numero].preco;
                     int contadorAux = 0;
+                    bool vendido = false;
                     // Up to 50 random clubs are tried; the first club other than the player's own
                     // whose available balance covers the full price buys the player.
                     while (contadorAux < 50)
                     {
-                        venda = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count - 1)];
+                        venda = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count)];
                         contadorAux++;
                         if (venda != atual.Minhaequipe && venda.saldoDisponivel >= atual.Minhaequipe.Jogadores[numero].preco)
                         {
                             int valorOferta = UnityEngine.Random.Range(1, 20);
-                            // The seller only gets half the price; with price 1000 the club
-                            // receives 500 for the player.
+                            // The seller only gets half the price and 1 to 19 per cent of that half;
+                            // with price 1000 the club receives 505 to 595 for the player.
                             valorJogador = valorJogador / 2;
-                            valorJogador = valorJogador + valorOferta / 100;
+                            valorJogador = valorJogador + valorJogador / 100 * valorOferta;
                             NPBinding.UI.ShowAlertDialogWithSingleButton(atual.Minhaequipe.Jogadores[numero].Nome, "Vendido ao " + venda.Nome + " por " + valorJogador.ToString("c"), "Ok", delegate(string _buttonPressed)
                             {
                                 Debug.Log("Alert dialog closed");
@@ -1186,10 +1203,11 @@ namespace PelbeRex
                             venda.Jogadores.Add(atual.Minhaequipe.Jogadores[numero]);
                             atual.Minhaequipe.Jogadores.RemoveAt(numero);
                             atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
+                            vendido = true;
                             break;
                         }
                     }
-                    if (contadorAux == 50)
+                    if (!vendido)
                     {
                         NPBinding.UI.ShowAlertDialogWithSingleButton(atual.Minhaequipe.Jogadores[numero].Nome, "Ninguem se interessou por seu jogador", "Ok", delegate(string _buttonPressed)
                         {

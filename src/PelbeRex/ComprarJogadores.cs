@@ -25,6 +25,10 @@ namespace PelbeRex
         public List<GameObject> objs;
         private Equipe equipeAtual;
         private string nomedoTime;
+        /// <summary>
+        /// Row picked with a SetJogadorN button; -1, as after each refresh of the list, means no
+        /// player is picked and makes Comprar and ComprarComDinheiro do nothing.
+        /// </summary>
         private int numero;
 
         // Use this for initialization
@@ -67,6 +71,7 @@ namespace PelbeRex
 
         public void AtualizaLista()
         {
+            numero = -1;
             // Needs at least 32 rows in objs, or this throws.
             for (int i = 0; i < 32; i++)
             {
@@ -363,6 +368,10 @@ namespace PelbeRex
         /// </summary>
         public void Comprar()
         {
+            if (numero == -1)
+            {
+                return;
+            }
             if (equipeAtual.Jogadores[numero].preco <= atual.Minhaequipe.saldoDisponivel)
             {
                 atual.Minhaequipe.Jogadores.Add(equipeAtual.Jogadores[numero]);
@@ -385,6 +394,10 @@ namespace PelbeRex
 
         public void ComprarComDinheiro()
         {
+            if (numero == -1)
+            {
+                return;
+            }
             // Adds only while the user's squad has 31 or fewer players, so it holds at most 32
             // afterwards. No balance is charged on this path.
             if (atual.Minhaequipe.Jogadores.Count <= 31 && atual.dinheiroJogadoresMax > 0)

@@ -298,6 +298,10 @@ namespace PelbeRex
             this.nomeCurto = nomeCurto;
             this.nomeLongo = nomeLongo;
 
+            // The codes are the first ones whose CorFundo and CorTexto give the colours asked for;
+            // a colour with no code ends past 10 and shows as white.
+            for (cor1 = 0; cor1 <= 10 && CorFundo != corFundo; cor1++) { }
+            for (cor2 = 0; cor2 <= 10 && CorTexto != corTexto; cor2++) { }
             this.corFundo = cor1;
             this.corTexto = cor2;
             this.forca = forc;

@@ -123,7 +123,7 @@ namespace PelbeRex
             try
             {
                 // File.Create overwrites any existing save with this name.
-                FileStream file = File.Create(Application.persistentDataPath + "/" + nomeArquivo + ".sav");
+                using FileStream file = File.Create(Application.persistentDataPath + "/" + nomeArquivo + ".sav");
                 GameData data = new GameData();
 
                 // Fields reference adm's live objects, so the file holds their state at
@@ -171,7 +171,7 @@ namespace PelbeRex
             BinaryFormatter bf = new BinaryFormatter();
             try
             {
-                FileStream file = File.Create(Application.persistentDataPath + "/" + nomeArquivo + ".sav");
+                using FileStream file = File.Create(Application.persistentDataPath + "/" + nomeArquivo + ".sav");
                 GameData data = new GameData();
 
                 data.gameInfo = adm.gameInfo;
