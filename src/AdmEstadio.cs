@@ -45,18 +45,18 @@ public class AdmEstadio : MonoBehaviour{
 		ingressoValor.text=atual.Minhaequipe.estadio.valorIngresso.ToString("c");
 		salarioDosJogadores.text=auxSalario.ToString("c");
 		// The minus sign is written first and the formatted balance is appended after it.
+		saldoDisponivel.text="";
 		if(atual.Minhaequipe.saldoDisponivel<0){
 			saldoDisponivel.text="-";
 		}
-		saldoDisponivel.text+=atual.Minhaequipe.saldoDisponivel.ToString("c");
+		saldoDisponivel.text+=Math.Abs(atual.Minhaequipe.saldoDisponivel).ToString("c");
 		sliderIngressoValor.value=atual.Minhaequipe.estadio.valorIngresso;
 		// A modern stadium costs 15,000,000 per expansion instead of 10,000,000.
 		precoAtualizacao=10000000;
 		if(atual.Minhaequipe.estadio.moderno){
 			precoAtualizacao=15000000;
 		}
-		// Prices are fixed when the screen opens and are not recomputed after an expansion here.
-		// With a capacity of 40,000, modernizing costs 80,000,000 and the roof costs 40,000,000.
+		// Expandir recomputes the prices that follow the capacity. With a capacity of 40,000, modernizing costs 80,000,000 and the roof costs 40,000,000.
 		valorModernizacao=atual.Minhaequipe.estadio.capacidade*2000;
 		valorCobertura=atual.Minhaequipe.estadio.capacidade*1000;
 		// With a capacity of 40,000 the purchase price is 160,000,000, or 320,000,000 if the
@@ -92,8 +92,12 @@ public class AdmEstadio : MonoBehaviour{
 				// roofed stadium can never be expanded.
 				if(atual.Minhaequipe.estadio.capacidade<atual.Minhaequipe.estadio.capacidadeMáxima && !atual.Minhaequipe.estadio.cobertura){
 					atual.Minhaequipe.estadio.capacidade+=5000;
+					lotacaoMaxima.text=atual.Minhaequipe.estadio.capacidade.ToString("d");
+					valorModernizacao=atual.Minhaequipe.estadio.capacidade*2000;
+					valorCobertura=atual.Minhaequipe.estadio.capacidade*1000;
 					ResetarBts();
 					atual.Minhaequipe.saldoDisponivel-=precoAtualizacao;
+					saldoDisponivel.text=atual.Minhaequipe.saldoDisponivel.ToString("c");
 					NPBinding.UI.ShowAlertDialogWithSingleButton("Alerta!", "Seu estádio foi expandido em 5.000 lugares","Entendi", (_buttonPressed)=>{
 						Debug.Log("Alert dialog closed");
 						Debug.Log("ButtonPressed=" + _buttonPressed);
@@ -127,7 +131,9 @@ public class AdmEstadio : MonoBehaviour{
 		if(atual.Minhaequipe.estadio.dono){
 			if(atual.Minhaequipe.saldoDisponivel>=valorModernizacao && !atual.Minhaequipe.estadio.moderno){
 				atual.Minhaequipe.saldoDisponivel-=valorModernizacao;
+				saldoDisponivel.text=atual.Minhaequipe.saldoDisponivel.ToString("c");
 				atual.Minhaequipe.estadio.moderno=true;
+				precoAtualizacao=15000000;
 				// This raises the target ticket value, not valorIngresso, which the slider and
 				// label show.
 				atual.Minhaequipe.estadio.valorIngressoAlvo+=50;
@@ -169,6 +175,7 @@ public class AdmEstadio : MonoBehaviour{
 			}else{
 				if(atual.Minhaequipe.saldoDisponivel>=valorCobertura){
 					atual.Minhaequipe.saldoDisponivel-=valorCobertura;
+					saldoDisponivel.text=atual.Minhaequipe.saldoDisponivel.ToString("c");
 					atual.Minhaequipe.estadio.cobertura=true;
 					// This works like modernizing but adds 25 to the target ticket value instead
 					// of 50.
@@ -210,6 +217,8 @@ public class AdmEstadio : MonoBehaviour{
 		if(!atual.Minhaequipe.estadio.dono && atual.Minhaequipe.saldoDisponivel>precoestadio){
 			atual.Minhaequipe.estadio.dono=true;
 			atual.Minhaequipe.saldoDisponivel-=precoestadio;
+			nomeEstadio.text=nomeEstadio.text.Replace("(Não pertence ao Clube)","");
+			saldoDisponivel.text=atual.Minhaequipe.saldoDisponivel.ToString("c");
 			NPBinding.UI.ShowAlertDialogWithSingleButton("Alerta!", "Estádio adquiriro com sucesso","Entendi", (_buttonPressed)=>{
 				Debug.Log("Alert dialog closed");
 				Debug.Log("ButtonPressed=" + _buttonPressed);

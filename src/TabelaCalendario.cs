@@ -47,7 +47,7 @@ public class TabelaCalendario : MonoBehaviour
     }
 
     /// <summary>
-    /// Hides the three panels this screen fills. Each branch calls this before showing its own
+    /// Hides the four panels of this screen. Each branch calls this before showing its own
     /// panel, so only one table is visible.
     /// </summary>
     void Desativartudo()
@@ -55,6 +55,7 @@ public class TabelaCalendario : MonoBehaviour
         tabelaBR.SetActive(false);
         tabelaCBD.SetActive(false);
         tabelaLibertadores.SetActive(false);
+        tabelaMundial.SetActive(false);
     }
 
     /// <summary>
@@ -127,10 +128,9 @@ public class TabelaCalendario : MonoBehaviour
 
                     GameObject.Find("TabelaTime" + i.ToString() + "Pontos (6)").GetComponent<Image>().color = camp.Times[i - 1].CorFundo;
                     GameObject.Find("TabelaTime" + i.ToString() + "Pontos (6)").GetComponentInChildren<Text>().color = camp.Times[i - 1].CorTexto;
-                    // The "##.#" format gives at most one decimal and no forced digits. For
-                    // example, 45.67 shows as "45.7", 100 shows as "100", and 0 shows as an empty
-                    // string.
-                    GameObject.Find("TabelaTime" + i.ToString() + "Pontos (6)").GetComponentInChildren<Text>().text = camp.Times[i - 1].porcentagemBrasileirao.ToString("##.#");
+                    // The "0.#" format gives at most one decimal. For example, 45.67 shows as
+                    // "45.7", 100 shows as "100", and 0 shows as "0".
+                    GameObject.Find("TabelaTime" + i.ToString() + "Pontos (6)").GetComponentInChildren<Text>().text = camp.Times[i - 1].porcentagemBrasileirao.ToString("0.#");
                 }
             }
 
@@ -284,7 +284,7 @@ public class TabelaCalendario : MonoBehaviour
 
                     GameObject.Find("TabelaTime" + (i * 4 + 1 + y).ToString() + "Pontos (6)").GetComponent<Image>().color = admgeral.CopaContinental.grupos[i].Times[y].CorFundo;
                     GameObject.Find("TabelaTime" + (i * 4 + 1 + y).ToString() + "Pontos (6)").GetComponentInChildren<Text>().color = admgeral.CopaContinental.grupos[i].Times[y].CorTexto;
-                    GameObject.Find("TabelaTime" + (i * 4 + 1 + y).ToString() + "Pontos (6)").GetComponentInChildren<Text>().text = admgeral.CopaContinental.grupos[i].Times[y].porcentagemLibertadoresGrupo.ToString("##.#");
+                    GameObject.Find("TabelaTime" + (i * 4 + 1 + y).ToString() + "Pontos (6)").GetComponentInChildren<Text>().text = admgeral.CopaContinental.grupos[i].Times[y].porcentagemLibertadoresGrupo.ToString("0.#");
                 }
             }
         }
@@ -567,6 +567,12 @@ public class TabelaCalendario : MonoBehaviour
                     }
                 }
             }
+        }
+        else if (ddCamps.captionText.text == admgeral.CopaMundial.Nome)
+        {
+            // The world cup is not played, so its panel has nothing to fill.
+            Desativartudo();
+            tabelaMundial.SetActive(true);
         }
     }
 

@@ -20,6 +20,8 @@ public class PluginHelpersTests
         Assert.Equal("/UI/Painel/Botao", ui.GetPath());
         GameObject filho = GameObject.Find("Painel").AddChild("Texto");
         Assert.Equal("/UI/Painel/Texto", filho.GetPath());
+        Assert.Equal(Vector3.one, filho.transform.localScale);
+        Assert.Equal(Vector3.one, ui.AddChild(new GameObject("Solto")).transform.localScale);
 
         Text texto = filho.AddComponentIfDoesntExist<Text>();
         Assert.Same(texto, filho.AddComponentIfDoesntExist<Text>());

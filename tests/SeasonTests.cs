@@ -132,6 +132,37 @@ public class SeasonTests
     }
 
     [Fact]
+    public void NextGamePanelShowsTheKnockoutOpponentAwayWithItsStageFigures()
+    {
+        Sessao.NoHub();
+        AdmGeral adm = Sessao.Adm;
+        adm.Taça.Sortear16Avos();
+        adm.Taça.SortearOitavas();
+        adm.Taça.SortearQuartasCDB();
+        adm.Taça.Rodada = 6;
+        Calendario jogo = adm.Taça.quartas[0].Final[0];
+        adm.Minhaequipe = jogo.Time2;
+        jogo.Time2.copa = true;
+        jogo.Time1.pontosCBD4 = 7;
+        adm.gameInfo.dataPos = 4;
+        Sessao.Cmd("press AdminMeuTime.AdmMeuTimeResumo");
+        Assert.Equal(jogo.Time1.Nome, Sessao.Texto("nome"));
+        Assert.Equal("7", Sessao.Texto("pontosGanhos"));
+
+        adm.gameInfo.anos = 1;
+        adm.CopaContinental.SortearQuartas(false);
+        adm.CopaContinental.Rodada = 6;
+        jogo = adm.CopaContinental.quartas[0].Final[0];
+        adm.Minhaequipe = jogo.Time2;
+        jogo.Time2.continental = true;
+        jogo.Time1.golsLibertadoresQuartas = 5;
+        adm.gameInfo.dataPos = 5;
+        Sessao.Cmd("press AdminMeuTime.AdmMeuTimeResumo");
+        Assert.Equal(jogo.Time1.Nome, Sessao.Texto("nome"));
+        Assert.Equal("5", Sessao.Texto("golsPro"));
+    }
+
+    [Fact]
     public void CupMatchDayJumpsToTheStandingsWhenNotWatchedAndNotPlaying()
     {
         Sessao.NoHub();
@@ -165,6 +196,8 @@ public class SeasonTests
 
         Sessao.Cmd("pick ddCamps Copa Libertadores da América");
         Assert.Equal(Sessao.Adm.CopaContinental.grupos[1].Times[0].Nome, GameObject.Find("TabelaTime5").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Sessao.Cmd("pick ddCamps Mundial de Clubes");
+        Assert.Null(GameObject.Find("TabelaTime5"));
         Sessao.Cmd("press AdmGeral.AdmMeuTime");
         Assert.Equal("Time1", Engine.CenaAtual);
     }

@@ -55,6 +55,7 @@ namespace PelbeRex
               {
                   atual.gameInfo.dataPos++;
                   Application.LoadLevel("Time1");
+                  return;
               }
               if (atual.Minhaequipe.continental == false)
               {
@@ -153,6 +154,27 @@ namespace PelbeRex
                 else if (rodadaAtual == 4 || rodadaAtual == 5)
                 {
                     foreach (Campeonato grupo in copaBrasil.oitavas)
+                    {
+                        PegarProximoAdversario(grupo);
+                    }
+                }
+                else if (rodadaAtual == 6 || rodadaAtual == 7)
+                {
+                    foreach (Campeonato grupo in copaBrasil.quartas)
+                    {
+                        PegarProximoAdversario(grupo);
+                    }
+                }
+                else if (rodadaAtual == 8 || rodadaAtual == 9)
+                {
+                    foreach (Campeonato grupo in copaBrasil.semifinais)
+                    {
+                        PegarProximoAdversario(grupo);
+                    }
+                }
+                else if (rodadaAtual == 10 || rodadaAtual == 11)
+                {
+                    foreach (Campeonato grupo in copaBrasil.finais)
                     {
                         PegarProximoAdversario(grupo);
                     }
@@ -348,7 +370,7 @@ namespace PelbeRex
             }
             if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Continental)
             {
-              if (camp.Rodada <= 5)
+              if (atual.CopaContinental.Rodada <= 5)
               {
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosLibertadoresGrupo.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsLibertadoresGrupo.ToString();
@@ -356,7 +378,7 @@ namespace PelbeRex
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsLibertadoresGrupo.ToString();
                                   
                 }
-                else if (camp.Rodada <= 7)
+                else if (atual.CopaContinental.Rodada <= 7)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
@@ -365,7 +387,7 @@ namespace PelbeRex
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsLibertadoresQuartas.ToString();
 
                 }
-                else if (camp.Rodada <= 9)
+                else if (atual.CopaContinental.Rodada <= 9)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
@@ -374,7 +396,7 @@ namespace PelbeRex
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsLibertadoresSemi.ToString();
 
                 }
-                else if (camp.Rodada <= 11)
+                else if (atual.CopaContinental.Rodada <= 11)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
@@ -386,42 +408,42 @@ namespace PelbeRex
             }
             else if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Copa)
             {
-                if (camp.Rodada <= 1)
+                if (atual.Taça.Rodada <= 1)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD32.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD32.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD32.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD32.ToString();
                 }
-                else if (camp.Rodada <= 3)
+                else if (atual.Taça.Rodada <= 3)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD16.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD16.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD16.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD16.ToString();
                 }
-                else if (camp.Rodada <= 5)
+                else if (atual.Taça.Rodada <= 5)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD8.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD8.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD8.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD8.ToString();
                 }
-                else if (camp.Rodada <= 7)
+                else if (atual.Taça.Rodada <= 7)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD4.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD4.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD4.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD4.ToString();
                 }
-                else if (camp.Rodada <= 9)
+                else if (atual.Taça.Rodada <= 9)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD2.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD2.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD2.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD2.ToString();
                 }
-                else if (camp.Rodada <= 11)
+                else if (atual.Taça.Rodada <= 11)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD1.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD1.ToString();
@@ -459,13 +481,85 @@ namespace PelbeRex
           }
           if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Continental)
           {
-                if (camp.Rodada <= 5)
+                if (atual.CopaContinental.Rodada <= 5)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosLibertadoresGrupo.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsLibertadoresGrupo.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasLibertadoresGrupo.ToString();
                     proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsLibertadoresGrupo.ToString();
 
+                }
+                else if (atual.CopaContinental.Rodada <= 7)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsLibertadoresQuartas.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasLibertadoresQuartas.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsLibertadoresQuartas.ToString();
+
+                }
+                else if (atual.CopaContinental.Rodada <= 9)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsLibertadoresSemi.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasLibertadoresSemi.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsLibertadoresSemi.ToString();
+
+                }
+                else if (atual.CopaContinental.Rodada <= 11)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsLibertadoresFinal.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasLibertadoresFinal.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsLibertadoresFinal.ToString();
+
+                }
+            }
+            else if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Copa)
+            {
+                if (atual.Taça.Rodada <= 1)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD32.ToString();
+                }
+                else if (atual.Taça.Rodada <= 3)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD16.ToString();
+                }
+                else if (atual.Taça.Rodada <= 5)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD8.ToString();
+                }
+                else if (atual.Taça.Rodada <= 7)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD4.ToString();
+                }
+                else if (atual.Taça.Rodada <= 9)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD2.ToString();
+                }
+                else if (atual.Taça.Rodada <= 11)
+                {
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD1.ToString();
                 }
             }
             else

@@ -38,7 +38,7 @@ namespace PelbeRex
                 if (admGeral.LigaDivi2.Times[time] != null)
                     myTeam = admGeral.LigaDivi2.Times[time];
                 else
-                    myTeam = new PelbeRex.EquipeTeste(time + 20, "Time C" + time, 70);
+                    myTeam = new PelbeRex.EquipeTeste(time + 20, "Time B" + time, 70);
             }
 
             if (divisao == 2)

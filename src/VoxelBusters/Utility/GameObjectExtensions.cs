@@ -10,8 +10,8 @@ namespace VoxelBusters.Utility
 		{
 			GameObject _childGO	= new GameObject(_childName);
 			
-			// The short overloads use zero position, identity rotation and zero scale.
-			return AddChild(_parentGO, _childGO, Vector3.zero, Quaternion.identity, Vector3.zero);
+			// The short overloads use zero position, identity rotation and unit scale.
+			return AddChild(_parentGO, _childGO, Vector3.zero, Quaternion.identity, Vector3.one);
 		}
 		
 		public static GameObject AddChild(this GameObject _parentGO, string _childName, Vector3 _localPosition, Quaternion _localRotation, Vector3 _localScale)
@@ -23,7 +23,7 @@ namespace VoxelBusters.Utility
 		
 		public static GameObject AddChild(this GameObject _parentGO, GameObject _childGO)
 		{
-			return AddChild(_parentGO, _childGO, Vector3.zero, Quaternion.identity, Vector3.zero);
+			return AddChild(_parentGO, _childGO, Vector3.zero, Quaternion.identity, Vector3.one);
 		}
 		
 		public static GameObject AddChild(this GameObject _parentGO, GameObject _childGO, Vector3 _localPosition, Quaternion _localRotation, Vector3 _localScale)
