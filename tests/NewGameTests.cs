@@ -17,6 +17,7 @@ public class NewGameTests
         Assert.Equal(32, adm.Taça.grupos.Length);
         Assert.All(adm.Taça.grupos, g => Assert.Equal(2, g.Final.Count));
         Assert.Equal(new[] { 4, 4, 4, 4 }, adm.CopaContinental.grupos.Select(g => g.Times.Count));
+        Assert.All(adm.CopaContinental.grupos, g => Assert.Equal(12, g.Final.Count));
         Assert.All(adm.equipes, e => Assert.All(e.Jogadores, j => Assert.True(j.Salario > 0 && j.preco > 0)));
         Assert.Equal(65, adm.gameInfo.datasCalendario.Count(d => d != null));
         Assert.Equal(Campeonatos.preTemporada, adm.gameInfo.datasCalendario[0].campeonatoAtual);

@@ -163,6 +163,70 @@ public class SeasonTests
     }
 
     [Fact]
+    public void KnockoutDrawsPayEveryLoserOfTheRoundBefore()
+    {
+        Sessao.NoHub();
+        Campeonato taca = Sessao.Adm.Taça, copa = Sessao.Adm.CopaContinental;
+        void Pagos(System.Action sortear, System.Func<Campeonato[]> anteriores, int valor)
+        {
+            var saldos = Sessao.Adm.equipes.ToDictionary(e => e, e => e.saldoDisponivel);
+            sortear();
+            Assert.All(anteriores(), c => Assert.Equal(saldos[c.Times[1]] + valor, c.Times[1].saldoDisponivel));
+        }
+        taca.Sortear16Avos();
+        Pagos(taca.SortearOitavas, () => taca.avos16, 1250000);
+        Pagos(taca.SortearQuartasCDB, () => taca.oitavas, 3500000);
+        Pagos(taca.SortearSemiFinalCBD, () => taca.quartas, 5000000);
+        Pagos(taca.SortearFinalCBD, () => taca.semifinais, 10000000);
+        copa.SortearQuartas(false);
+        Pagos(() => copa.SortearSemiFinal(true), () => copa.quartas, 10000000);
+        Pagos(() => copa.SortearFinal(true), () => copa.semifinais, 15000000);
+    }
+
+    [Fact]
+    public void ContinentalKnockoutLegsSwapSidesAndShowTheUsersMatch()
+    {
+        Sessao.NoHub();
+        AdmGeral adm = Sessao.Adm;
+        Campeonato copa = adm.CopaContinental;
+        adm.gameInfo.anos = 1;
+        copa.SortearQuartas(false);
+        copa.SortearSemiFinal(false);
+        Equipe[] semi = copa.semifinais[0].Times.ToArray();
+        adm.Minhaequipe = semi[0];
+        semi[0].continental = true;
+        copa.Rodada = 9;
+        adm.gameInfo.dataPos = 5;
+        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.AdmMeuTimeResumo", "press AdminMeuTime.Jogar", "frames 95");
+        Partida p = Object.FindObjectsOfType<Partida>().Single(x => x.ordem == 0);
+        Assert.Equal(semi[1].Nome, p.nome1.text);
+        Assert.Equal(semi[1].Nome, Sessao.Texto("TNC"));
+        Assert.Equal(semi[0].Nome, Sessao.Texto("TNF"));
+        Assert.Equal(int.Parse(p.placar2.text), semi[0].golsLibertadoresSemi);
+
+        Sessao.Cmd("press Partida.Voltar chave=0");
+        Assert.Equal(10, copa.Rodada);
+        adm.gameInfo.dataPos = 5;
+        Sessao.Cmd("press AdminMeuTime.Jogar");
+        Assert.Equal(copa.finais[0].Times[0].Nome, Object.FindObjectsOfType<Partida>().Single(x => x.ordem == 0).nome1.text);
+        Assert.Empty(Engine.Erros);
+    }
+
+    [Fact]
+    public void EveryShotIsSavedByTheOtherSidesKeeper()
+    {
+        Sessao.NoHub();
+        foreach (Campeonato g in Sessao.Adm.Taça.grupos)
+        {
+            g.Final[0].Time1.Jogadores.Where(j => j.posicao == Jogador.Posicao.Goleiro).ToList().ForEach(j => j.Forca = 200);
+            g.Final[0].Time2.Jogadores.Where(j => j.posicao == Jogador.Posicao.Goleiro).ToList().ForEach(j => j.Forca = 0);
+        }
+        Sessao.Cmd("slide sliderVelocidade 1", "press AdminMeuTime.Jogar", "press AdminMeuTime.Jogar", "frames 95");
+        Assert.All(Object.FindObjectsOfType<Partida>(), p => Assert.Equal("0", p.placar2.text));
+        Assert.Contains(Object.FindObjectsOfType<Partida>(), p => p.placar1.text != "0");
+    }
+
+    [Fact]
     public void CupMatchDayJumpsToTheStandingsWhenNotWatchedAndNotPlaying()
     {
         Sessao.NoHub();

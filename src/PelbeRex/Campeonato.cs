@@ -239,11 +239,10 @@ namespace PelbeRex
 			{
 				aux += 1;
 				cont++;
-				// Reaching 20 wraps to index, and the loop condition then steps past it. The scan
-				// therefore restarts just after index, not at 0.
+				// Reaching 20 wraps to 0, so the scan also reaches the indices below the first draw.
 				if(aux == 20)
 				{
-					aux = index;
+					aux = 0;
 				}
 
 				// Caps the scan at 50 steps. If every candidate is already in sorteados, the value
@@ -339,7 +338,7 @@ namespace PelbeRex
 			finais [1].SortearJogos ();
 
 			if (pagamento == true) {
-				for (int i = 0; i < 1; i++) {
+				for (int i = 0; i < 2; i++) {
 					semifinais [i].Times [1].saldoDisponivel += 15000000;
 					semifinais[i].times[1].torcida += (semifinais[i].times[1].torcida/100)*3;
 				}
@@ -369,7 +368,7 @@ namespace PelbeRex
 			}
 
 			if (pagamento == true) {
-				for (int i = 0; i < 2; i++) {
+				for (int i = 0; i < 4; i++) {
 					quartas [i].Times [1].saldoDisponivel += 10000000;
 					quartas[i].times[1].torcida += (quartas[i].times[1].torcida/100)*2;
 				}
@@ -503,7 +502,7 @@ namespace PelbeRex
 
 			}
 
-			for (int i = 0; i < 1; i++) {
+			for (int i = 0; i < 2; i++) {
 				semifinais[i].Times[1].saldoDisponivel += 10000000;
 			}
 
@@ -531,7 +530,7 @@ namespace PelbeRex
 				semifinais[i].SortearJogos();
 			}
 
-			for (int i = 0; i < 2; i++) {
+			for (int i = 0; i < 4; i++) {
 				quartas[i].Times[1].saldoDisponivel += 5000000;
 			}
 
@@ -565,7 +564,7 @@ namespace PelbeRex
 
 			}
 
-			for (int i = 0; i < 4; i++) {
+			for (int i = 0; i < 8; i++) {
 				oitavas[i].Times[1].saldoDisponivel += 2500000;
 			}
 
@@ -595,7 +594,7 @@ namespace PelbeRex
 				oitavas[i].SortearJogos();
 			}
 
-			for (int i = 0; i < 8; i++) {
+			for (int i = 0; i < 16; i++) {
 				avos16[i].Times[1].saldoDisponivel += 1250000;
 			}
 
@@ -1018,6 +1017,8 @@ namespace PelbeRex
         /// </summary>
         public void MeuRobinRound()
         {
+            // A new draw starts a new list, so drawing again does not add the fixtures twice.
+            calendario = new List<Calendario>();
             int numberTeams = times.Count - 1;
 	        int homeGames = times.Count / 2;
 	        int awayGames = times.Count / 2;
@@ -1059,8 +1060,7 @@ namespace PelbeRex
 			// 1, with home and away swapped.
 			for (int round = 0; round < numberTeams; round++) 
 				{
-					// pair up the teams
-					for(int homeGame = 0; homeGame < homeGames; homeGame++)
+					// pair up the teams, each pairing once
 					{
 						for(int gameInRound = 0;  gameInRound < awayGames; gameInRound++) 
 						{

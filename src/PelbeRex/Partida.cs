@@ -396,7 +396,7 @@ namespace PelbeRex
 				{
 					jogos[i].SetActive(false);
 				}
-				if(jogosLives[i-1] != null)
+				if(jogosLives[i] != null)
 				{
 					jogosLives[i].SetActive(false);
 				}
@@ -777,7 +777,7 @@ namespace PelbeRex
 								EscreverTexto (jogoAtual.Tempo.ToString() + "' " + jogador.Nome + " foi desarmado ", casa);
 								jogoAtual.Posse = !jogoAtual.Posse;
 							}else{
-								if(JogadorGoleiro(casa) == 1)
+								if(JogadorGoleiro(!casa) == 1)
 								{	
 									EscreverTexto (jogoAtual.Tempo.ToString () + jogador.Nome + " DEFENDEU!", !casa);
 									
@@ -946,7 +946,7 @@ namespace PelbeRex
 							EscreverTexto (jogoAtual.Tempo.ToString() + "' " + jogModificado.Nome + " interceptou ", casa);
 							jogoAtual.Posse = !jogoAtual.Posse;
 						}else{
-							if(JogadorGoleiro(casa) == 1)
+							if(JogadorGoleiro(!casa) == 1)
 							{
 								EscreverTexto (jogoAtual.Tempo.ToString() + jogador.Nome + " DEFENDEU!", !casa);
 								
@@ -1665,7 +1665,7 @@ namespace PelbeRex
 	                		}else{
 	                   	 	jogoAtual.PosBola += 1;
 	                		}
-                		}else if(jogoAtual.PosBola == 8 || jogoAtual.PosBola == 7 || jogoAtual.PosBola == 6 ||jogoAtual.PosBola == 5)
+                		}else if(jogoAtual.PosBola == 8 || jogoAtual.PosBola == 7 || jogoAtual.PosBola == 6 ||(jogoAtual.PosBola == 5 && jogoAtual.Posse))
                 		{
                     		if(jogoAtual.Posse == true)
                     		{
@@ -1726,10 +1726,14 @@ namespace PelbeRex
 						FimDeJogoLibertadoresSemi();
 					}else if(atual.CopaContinental.Rodada < 12){
 						
-						// From round 10 on, the same score is recorded in both the final and the
-						// third-place tables.
-						FimDeJogoLibertadoresFinal();
-						FimDeJogoLibertadores3Colocado();
+						// From round 10 on, the final (ordem 0) is booked in the final's table and
+						// any other tie in the third-place table.
+						if(ordem == 0)
+						{
+							FimDeJogoLibertadoresFinal();
+						}else{
+							FimDeJogoLibertadores3Colocado();
+						}
 								
 					}
 				}else if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Copa)
@@ -2241,7 +2245,10 @@ namespace PelbeRex
 						jogoAtual = new Jogo(timecasa, timeFora);						
 					}else{
 						jogoAtual = new Jogo(timeFora, timecasa);						
+						timeFora = timecasa;
+						timecasa = jogoAtual.TimeCasa;
 					}
+					ChecaTimeJogador ();
 					
 				}
 
@@ -2254,7 +2261,10 @@ namespace PelbeRex
 						jogoAtual = new Jogo(timecasa, timeFora);						
 					}else{
 						jogoAtual = new Jogo(timeFora, timecasa);						
+						timeFora = timecasa;
+						timecasa = jogoAtual.TimeCasa;
 					}
+					ChecaTimeJogador ();
 				}
 				
 			}else if(camp.Rodada == 10 || camp.Rodada == 11)
@@ -2264,12 +2274,15 @@ namespace PelbeRex
 					timecasa = camp.finais[0].Times[0];
 					timeFora = camp.finais[0].Times[1];
 
-					if(camp.Rodada == 8)
+					if(camp.Rodada == 10)
 					{
 						jogoAtual = new Jogo(timecasa, timeFora);						
 					}else{
 						jogoAtual = new Jogo(timeFora, timecasa);						
+						timeFora = timecasa;
+						timecasa = jogoAtual.TimeCasa;
 					}
+					ChecaTimeJogador ();
 				}
 			}
 
