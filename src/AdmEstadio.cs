@@ -56,7 +56,8 @@ public class AdmEstadio : MonoBehaviour{
 		if(atual.Minhaequipe.estadio.moderno){
 			precoAtualizacao=15000000;
 		}
-		// Expandir recomputes the prices that follow the capacity. With a capacity of 40,000, modernizing costs 80,000,000 and the roof costs 40,000,000.
+		// Expandir recomputes the prices that follow the capacity. With a capacity of 40,000,
+		// modernizing costs 80,000,000 and the roof costs 40,000,000.
 		valorModernizacao=atual.Minhaequipe.estadio.capacidade*2000;
 		valorCobertura=atual.Minhaequipe.estadio.capacidade*1000;
 		// With a capacity of 40,000 the purchase price is 160,000,000, or 320,000,000 if the
