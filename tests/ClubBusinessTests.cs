@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 13 to 16: the stadium, the store, saving, holidays and loading.
+// The stadium, the store, saving, holidays and loading.
 public class ClubBusinessTests
 {
     static Equipe Meu { get { return Sessao.Adm.Minhaequipe; } }

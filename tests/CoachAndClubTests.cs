@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 2 to 5 and 17: from the first scene to the club's hub.
+// From the first scene to the club's hub.
 public class CoachAndClubTests
 {
     [Fact]

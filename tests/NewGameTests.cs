@@ -3,7 +3,7 @@ using PelbeRex;
 using UnityEngine;
 using Xunit;
 
-// Job 1: a new game reads the club files and builds the season.
+// A new game reads the club files and builds the season.
 public class NewGameTests
 {
     [Fact]

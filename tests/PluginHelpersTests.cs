@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Job 18: the plug-in helpers on the engine stand-in.
+// The plug-in helpers on the engine stand-in.
 public class PluginHelpersTests
 {
     [Flags] enum Bandeiras { A = 1, B = 2 }

@@ -3,7 +3,7 @@ using PelbeRex;
 using UnityEngine;
 using Xunit;
 
-// Jobs 8, 9 and 10: playing the calendar, the match days and the standings.
+// Playing the calendar, the match days and the standings.
 public class SeasonTests
 {
     static int Data { get { return Sessao.Adm.gameInfo.dataPos; } }

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 6, 7, 11 and 12: the squad, the settings, the market and the line-up screen.
+// The squad, the settings, the market and the line-up screen.
 public class SquadTests
 {
     [Fact]
