@@ -297,7 +297,7 @@ namespace PelbeRex
         }
         private void PegarProximoAdversario(Campeonato campeonato) {
             int rodadaPesquisa = campeonato.Rodada;
-            if (campeonato.campenatoAtual == Campeonatos.Copa)
+            if (campeonato.campeonatoAtual == Campeonatos.Copa)
             {
                 if (campeonato.Rodada == 0)
                 {
@@ -312,21 +312,21 @@ namespace PelbeRex
                     rodadaPesquisa = 1;
                 }
             }
-            if (campeonato.campenatoAtual == Campeonatos.Continental && campeonato.Rodada <= 5)
+            if (campeonato.campeonatoAtual == Campeonatos.Continental && campeonato.Rodada <= 5)
             {
                 rodadaPesquisa = atual.CopaContinental.grupos[0].Rodada;
     
             }
-            else if (campeonato.campenatoAtual == Campeonatos.Continental && campeonato.Rodada <= 7)
+            else if (campeonato.campeonatoAtual == Campeonatos.Continental && campeonato.Rodada <= 7)
             {
                rodadaPesquisa = atual.CopaContinental.quartas[0].Rodada;
             }
-            else if (campeonato.campenatoAtual == Campeonatos.Continental && campeonato.Rodada <= 9)
+            else if (campeonato.campeonatoAtual == Campeonatos.Continental && campeonato.Rodada <= 9)
             {
                rodadaPesquisa = atual.CopaContinental.semifinais[0].Rodada;
 
             }
-            else if (campeonato.campenatoAtual == Campeonatos.Continental && campeonato.Rodada <= 11)
+            else if (campeonato.campeonatoAtual == Campeonatos.Continental && campeonato.Rodada <= 11)
             {
                 rodadaPesquisa = atual.CopaContinental.finais[0].Rodada;
 
@@ -337,12 +337,12 @@ namespace PelbeRex
                 {
                     if (rodada.Time1.id == atual.Minhaequipe.id)
                     {
-                        TimeCasa(rodada, campeonato, true, campeonato.campenatoAtual);
+                        TimeCasa(rodada, campeonato, true, campeonato.campeonatoAtual);
                         break;
                     }
                     else if (rodada.Time2.id == atual.Minhaequipe.id)
                     {
-                        TimeFora(rodada, campeonato, true, campeonato.campenatoAtual);
+                        TimeFora(rodada, campeonato, true, campeonato.campeonatoAtual);
                         break;
                     }
                 }

@@ -25,7 +25,7 @@ namespace PelbeRex
 
 
 		//Controle de rodada
-		public Campeonatos campenatoAtual;
+		public Campeonatos campeonatoAtual;
 
 		//Etapas do campeonato Brasileiro
 		public Campeonato[] grupos;
@@ -46,7 +46,7 @@ namespace PelbeRex
 		{
 			this.id = id;
 			this.nome = nome;
-			campenatoAtual = tipo;
+			campeonatoAtual = tipo;
 			quantidadeTimes = times;
 			this.times = equipes;
 			admgeral = GameObject.FindGameObjectWithTag ("Administrador").GetComponent<AdmGeral> ();
@@ -262,7 +262,7 @@ namespace PelbeRex
 
 		public void SortearJogos() {
 
-			MeuRobinRound();
+			RoundRobin();
 			
 		}
 
@@ -323,18 +323,18 @@ namespace PelbeRex
 			semifinais [0].AtualizarTabelaLibertadoresSemi ();
 			semifinais [1].AtualizarTabelaLibertadoresSemi ();
 
-			List<Equipe> teste1 = new List<Equipe> ();
-			teste1.Add(semifinais [0].Times [0]);
-			teste1.Add(semifinais [1].Times [0]);
+			List<Equipe> finalistas = new List<Equipe> ();
+			finalistas.Add(semifinais [0].Times [0]);
+			finalistas.Add(semifinais [1].Times [0]);
 
 			finais = new Campeonato[2];
-			finais[0] = new Campeonato(121, "Finais 1", Campeonatos.Liga, 2, teste1);
+			finais[0] = new Campeonato(121, "Finais 1", Campeonatos.Liga, 2, finalistas);
 			finais [0].SortearJogos ();
 
-			List<Equipe> teste2 = new List<Equipe> ();
-			teste2.Add(semifinais [0].Times [1]);
-			teste2.Add(semifinais [1].Times [1]);
-			finais[1] = new Campeonato(121, "Finais 1", Campeonatos.Liga, 2, teste2);
+			List<Equipe> disputaTerceiro = new List<Equipe> ();
+			disputaTerceiro.Add(semifinais [0].Times [1]);
+			disputaTerceiro.Add(semifinais [1].Times [1]);
+			finais[1] = new Campeonato(121, "Finais 1", Campeonatos.Liga, 2, disputaTerceiro);
 			finais [1].SortearJogos ();
 
 			if (pagamento == true) {
@@ -356,14 +356,14 @@ namespace PelbeRex
 			}
 
 
-			List<Equipe> teste = new List<Equipe>();
+			List<Equipe> confronto = new List<Equipe>();
 
 			// Quarterfinal winners pair in order: tie 0 with tie 1, and tie 2 with tie 3.
 			for (int i = 0; i <= 1; i++) {
-				teste = new List<Equipe>();
-				teste.Add(quartas[i*2].Times[0]);
-				teste.Add(quartas[1+(i*2)].Times[0]);
-				semifinais[i] = new Campeonato(120+i, "Oitavas de final "+i, Campeonatos.Liga, 2, teste);
+				confronto = new List<Equipe>();
+				confronto.Add(quartas[i*2].Times[0]);
+				confronto.Add(quartas[1+(i*2)].Times[0]);
+				semifinais[i] = new Campeonato(120+i, "Oitavas de final "+i, Campeonatos.Liga, 2, confronto);
 				semifinais[i].SortearJogos();
 			}
 
@@ -389,15 +389,15 @@ namespace PelbeRex
 			}
 
 
-			List<Equipe> teste = new List<Equipe>();
+			List<Equipe> confronto = new List<Equipe>();
 			
 			// The winner of group i meets the runner-up of group 3-i: A1-D2, B1-C2, C1-B2 and
 			// D1-A2. No tie pairs two teams from the same group.
 			for (int i = 0; i <= 3; i++) {
-				teste = new List<Equipe>();
-				teste.Add(grupos[i].Times[0]);
-				teste.Add(grupos[3-i].Times[1]);
-				quartas[i] = new Campeonato(120+i, "Oitavas de final "+i, Campeonatos.Liga, 2, teste);
+				confronto = new List<Equipe>();
+				confronto.Add(grupos[i].Times[0]);
+				confronto.Add(grupos[3-i].Times[1]);
+				quartas[i] = new Campeonato(120+i, "Oitavas de final "+i, Campeonatos.Liga, 2, confronto);
 				quartas[i].SortearJogos();
 			}
 
@@ -443,7 +443,7 @@ namespace PelbeRex
 						};
 
 
-					    NPBinding.UI.ShowAlertDialogWithSingleButton(admgeral.Taça.nome.ToString(), "Parabens! Você foi o vendedor dessa edição da Taça. Você acaba de receber $15.000.000,00 e uma vaga na Copa Continental", "OK", a);
+					    NPBinding.UI.ShowAlertDialogWithSingleButton(admgeral.Taça.nome, "Parabens! Você foi o vendedor dessa edição da Taça. Você acaba de receber $15.000.000,00 e uma vaga na Copa Continental", "OK", a);
 				    }
 
 			    	else{
@@ -453,7 +453,7 @@ namespace PelbeRex
 							Debug.Log ("ButtonPressed="+_buttonPressed);
 						};
 
-						NPBinding.UI.ShowAlertDialogWithSingleButton(admgeral.Taça.nome.ToString(), "Parabens! Você terminou em segundo essa edição da Taça. Você acaba de receber $10.000.000,00", "OK", b);
+						NPBinding.UI.ShowAlertDialogWithSingleButton(admgeral.Taça.nome, "Parabens! Você terminou em segundo essa edição da Taça. Você acaba de receber $10.000.000,00", "OK", b);
 			    	}
 				}
 		    }
@@ -477,27 +477,27 @@ namespace PelbeRex
 
 			}
 
-			List<Equipe> teste = new List<Equipe>();
+			List<Equipe> confronto = new List<Equipe>();
 			
 			
 			// finais[0] is the final between the semifinal winners; finais[1] below matches the
 			// two losers.
 			for (int i = 0; i <= 0; i++) {
 				
-				teste = new List<Equipe>();
-				teste.Add(semifinais[0].Times[0]);
-				teste.Add(semifinais[1].Times[0]);
-				finais[i] = new Campeonato(120+i, "Final "+i, Campeonatos.Liga, 2, teste);
+				confronto = new List<Equipe>();
+				confronto.Add(semifinais[0].Times[0]);
+				confronto.Add(semifinais[1].Times[0]);
+				finais[i] = new Campeonato(120+i, "Final "+i, Campeonatos.Liga, 2, confronto);
 				finais[i].SortearJogos();
 			}
 
 			
 			for (int i = 1; i <= 1; i++) {
 				
-				teste = new List<Equipe>();
-				teste.Add(semifinais[0].Times[1]);
-				teste.Add(semifinais[1].Times[1]);
-				finais[i] = new Campeonato(120+i, "Final "+i, Campeonatos.Liga, 2, teste);
+				confronto = new List<Equipe>();
+				confronto.Add(semifinais[0].Times[1]);
+				confronto.Add(semifinais[1].Times[1]);
+				finais[i] = new Campeonato(120+i, "Final "+i, Campeonatos.Liga, 2, confronto);
 				finais[i].SortearJogos();	
 
 			}
@@ -520,13 +520,13 @@ namespace PelbeRex
 			}
 
 
-			List<Equipe> teste = new List<Equipe>();
+			List<Equipe> confronto = new List<Equipe>();
 			
 			for (int i = 0; i <= 1; i++) {
-				teste = new List<Equipe>();
-				teste.Add(quartas[i*2].Times[0]);
-				teste.Add(quartas[(i*2)+1].Times[0]);
-				semifinais[i] = new Campeonato(120+i, "Semi final "+i, Campeonatos.Liga, 2, teste);
+				confronto = new List<Equipe>();
+				confronto.Add(quartas[i*2].Times[0]);
+				confronto.Add(quartas[(i*2)+1].Times[0]);
+				semifinais[i] = new Campeonato(120+i, "Semi final "+i, Campeonatos.Liga, 2, confronto);
 				semifinais[i].SortearJogos();
 			}
 
@@ -553,13 +553,13 @@ namespace PelbeRex
 
 
 
-			List<Equipe> teste = new List<Equipe>();
+			List<Equipe> confronto = new List<Equipe>();
 			
 			for (int i = 0; i <= 3; i++) {
-				teste = new List<Equipe>();
-				teste.Add(oitavas[i*2].Times[0]);
-				teste.Add(oitavas[(i*2)+1].Times[0]);
-				quartas[i] = new Campeonato(120+i, "Quartas de final "+i, Campeonatos.Liga, 2, teste);
+				confronto = new List<Equipe>();
+				confronto.Add(oitavas[i*2].Times[0]);
+				confronto.Add(oitavas[(i*2)+1].Times[0]);
+				quartas[i] = new Campeonato(120+i, "Quartas de final "+i, Campeonatos.Liga, 2, confronto);
 				quartas[i].SortearJogos();
 
 			}
@@ -583,14 +583,14 @@ namespace PelbeRex
 			}
 
 
-			List<Equipe> teste = new List<Equipe>();
+			List<Equipe> confronto = new List<Equipe>();
 			
 			// The winners of ties 2i and 2i+1 meet, so the bracket stays fixed by position.
 			for (int i = 0; i <= 7; i++) {
-				teste = new List<Equipe>();
-				teste.Add(avos16[i*2].Times[0]);
-				teste.Add(avos16[(i*2)+1].Times[0]);
-				oitavas[i] = new Campeonato(120+i, "Oitavas de final "+i, Campeonatos.Liga, 2, teste);
+				confronto = new List<Equipe>();
+				confronto.Add(avos16[i*2].Times[0]);
+				confronto.Add(avos16[(i*2)+1].Times[0]);
+				oitavas[i] = new Campeonato(120+i, "Oitavas de final "+i, Campeonatos.Liga, 2, confronto);
 				oitavas[i].SortearJogos();
 			}
 
@@ -613,13 +613,13 @@ namespace PelbeRex
 				grupos[i].Times [1].saldoDisponivel += 125000;
 			}
 
-			List<Equipe> teste = new List<Equipe>();
+			List<Equipe> confronto = new List<Equipe>();
 			
 			for (int i = 0; i <= 15; i++) {
-				teste = new List<Equipe>();
-				teste.Add(grupos[i*2].Times[0]);
-				teste.Add(grupos[(i*2)+1].Times[0]);
-				avos16[i] = new Campeonato(120+i, "16 avos de final "+i, Campeonatos.Liga, 2, teste);
+				confronto = new List<Equipe>();
+				confronto.Add(grupos[i*2].Times[0]);
+				confronto.Add(grupos[(i*2)+1].Times[0]);
+				avos16[i] = new Campeonato(120+i, "16 avos de final "+i, Campeonatos.Liga, 2, confronto);
 				avos16[i].SortearJogos();
 			}
 		}
@@ -1015,7 +1015,7 @@ namespace PelbeRex
         /// teams rotate each round. Each pairing also gets its return leg numberTeams turns later
         /// with the sides swapped, so 4 teams play turns 0 to 2 and then turns 3 to 5.
         /// </summary>
-        public void MeuRobinRound()
+        public void RoundRobin()
         {
             // A new draw starts a new list, so drawing again does not add the fixtures twice.
             calendario = new List<Calendario>();
