@@ -23,7 +23,7 @@ namespace PelbeRex
           objs = new List<GameObject>();
           proximosJogos = new List<GameObject>();
           textos = gameObject.GetComponentsInChildren<Text>();
-          imagemEscudo.sprite = Resources.Load<Sprite>(atual.Minhaequipe.Nome.ToString());
+          imagemEscudo.sprite = Resources.Load<Sprite>(atual.Minhaequipe.Nome);
           nomeTimeLongo.text = atual.Minhaequipe.NomeLongo;
           nomeTimeLongo.color = atual.Minhaequipe.CorTexto;
           if(atual.Minhaequipe.cor1 != 1)
@@ -32,15 +32,15 @@ namespace PelbeRex
             imagemFundo.color = Color.black;
           }
           txSaldoDisponivel.text = atual.Minhaequipe.saldoDisponivel.ToString("C");
-          foreach(Text textinhos in textos) {
-            textinhos.color = atual.Minhaequipe.CorTexto;
+          foreach(Text texto in textos) {
+            texto.color = atual.Minhaequipe.CorTexto;
           }
-          foreach(GameObject objsss in GameObject.FindGameObjectsWithTag("ListaJogador")) {
-            objs.Add(objsss);
+          foreach(GameObject obj in GameObject.FindGameObjectsWithTag("ListaJogador")) {
+            objs.Add(obj);
           }
-           foreach (GameObject objsss in GameObject.FindGameObjectsWithTag("ProximoJogo"))
+           foreach (GameObject obj in GameObject.FindGameObjectsWithTag("ProximoJogo"))
             {
-                proximosJogos.Add(objsss);
+                proximosJogos.Add(obj);
             }
           Campeonatos campeonatoAtual = atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual;
           if (campeonatoAtual == Campeonatos.preTemporada)
@@ -79,16 +79,16 @@ namespace PelbeRex
                   {
                       foreach (Campeonato quartas in copaContinental.quartas)
                       {
-                          int rodadaQuartas = 0;
+                          int rodadaConfronto = 0;
                           if (parImpar(quartas.Rodada))
                           {
-                              rodadaQuartas = 0;
+                              rodadaConfronto = 0;
                           }
                           else
                           {
-                              rodadaQuartas = 1;
+                              rodadaConfronto = 1;
                           }
-                          quartas.Rodada = rodadaQuartas;
+                          quartas.Rodada = rodadaConfronto;
                           PegarProximoAdversario(quartas);
                       }
                   }
@@ -96,16 +96,16 @@ namespace PelbeRex
                   {
                       foreach (Campeonato semifinais in copaContinental.semifinais)
                       {
-                          int rodadaQuartas = 0;
+                          int rodadaConfronto = 0;
                           if (parImpar(semifinais.Rodada))
                           {
-                              rodadaQuartas = 0;
+                              rodadaConfronto = 0;
                           }
                           else
                           {
-                              rodadaQuartas = 1;
+                              rodadaConfronto = 1;
                           }
-                          semifinais.Rodada = rodadaQuartas;
+                          semifinais.Rodada = rodadaConfronto;
                           PegarProximoAdversario(semifinais);
                       }
                   }
@@ -113,16 +113,16 @@ namespace PelbeRex
                   {
                       foreach (Campeonato finais in copaContinental.finais)
                       {
-                          int rodadaQuartas = 0;
+                          int rodadaConfronto = 0;
                           if (parImpar(finais.Rodada))
                           {
-                              rodadaQuartas = 0;
+                              rodadaConfronto = 0;
                           }
                           else
                           {
-                              rodadaQuartas = 1;
+                              rodadaConfronto = 1;
                           }
-                          finais.Rodada = rodadaQuartas;
+                          finais.Rodada = rodadaConfronto;
                           PegarProximoAdversario(finais);
                       }
                   }
@@ -331,24 +331,24 @@ namespace PelbeRex
                 rodadaPesquisa = atual.CopaContinental.finais[0].Rodada;
 
             }
-            foreach (Calendario rodada in campeonato.Final)
+            foreach (Calendario jogo in campeonato.Final)
             {
-                if(rodada.Rodada == rodadaPesquisa)
+                if(jogo.Rodada == rodadaPesquisa)
                 {
-                    if (rodada.Time1.id == atual.Minhaequipe.id)
+                    if (jogo.Time1.id == atual.Minhaequipe.id)
                     {
-                        TimeCasa(rodada, campeonato, true, campeonato.campeonatoAtual);
+                        TimeCasa(jogo, campeonato, true, campeonato.campeonatoAtual);
                         break;
                     }
-                    else if (rodada.Time2.id == atual.Minhaequipe.id)
+                    else if (jogo.Time2.id == atual.Minhaequipe.id)
                     {
-                        TimeFora(rodada, campeonato, true, campeonato.campeonatoAtual);
+                        TimeFora(jogo, campeonato, true, campeonato.campeonatoAtual);
                         break;
                     }
                 }
             }
         }
-        private void TimeCasa(Calendario cale, Campeonato camp, bool temClassifcacao, Campeonatos campeonatoAtual)
+        private void TimeCasa(Calendario cale, Campeonato camp, bool temClassificacao, Campeonatos campeonatoAtual)
         {
             proximosJogos[0].GetComponent<ProximoJogo>().nome.text = cale.Time2.Nome;
             proximosJogos[0].GetComponent<ProximoJogo>().nome.color = cale.Time2.CorTexto;
@@ -363,7 +363,7 @@ namespace PelbeRex
             proximosJogos[0].GetComponent<ProximoJogo>().saldoCor.color = cale.Time2.CorFundo;
             proximosJogos[0].GetComponent<ProximoJogo>().vitoriasCor.color = cale.Time2.CorFundo;
             proximosJogos[0].GetComponent<ProximoJogo>().golsProCor.color = cale.Time2.CorFundo;
-            if(temClassifcacao)
+            if(temClassificacao)
             {
               int indicePosicao = camp.Times.IndexOf(cale.Time2);
               proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = (indicePosicao+1).ToString();
@@ -459,7 +459,7 @@ namespace PelbeRex
                   proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsBrasileirao.ToString();                                                            
             }
         }
-        private void TimeFora(Calendario cale, Campeonato camp, bool temClassifcacao, Campeonatos campeonatoAtual)
+        private void TimeFora(Calendario cale, Campeonato camp, bool temClassificacao, Campeonatos campeonatoAtual)
         {
           proximosJogos[0].GetComponent<ProximoJogo>().nome.text = cale.Time1.Nome;
           proximosJogos[0].GetComponent<ProximoJogo>().nome.color = cale.Time1.CorTexto;
@@ -474,7 +474,7 @@ namespace PelbeRex
           proximosJogos[0].GetComponent<ProximoJogo>().saldoCor.color = cale.Time1.CorFundo;
           proximosJogos[0].GetComponent<ProximoJogo>().vitoriasCor.color = cale.Time1.CorFundo;
           proximosJogos[0].GetComponent<ProximoJogo>().golsProCor.color = cale.Time1.CorFundo;
-          if(temClassifcacao)
+          if(temClassificacao)
           {
               int indicePosicao = camp.Times.IndexOf(cale.Time1);
               proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = (indicePosicao + 1).ToString();
@@ -584,12 +584,12 @@ public class Calendario
     private Equipe time2;
     public bool returno;
 
-    public Calendario(int ros, int nume, Equipe ti1, Equipe ti2, bool returno)
+    public Calendario(int rodada, int numero, Equipe time1, Equipe time2, bool returno)
     {
-        rodada = ros;
-        numero = nume;
-        time1 = ti1;
-        time2 = ti2;
+        this.rodada = rodada;
+        this.numero = numero;
+        this.time1 = time1;
+        this.time2 = time2;
         this.returno = returno; 
     }
 
