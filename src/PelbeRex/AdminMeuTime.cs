@@ -87,7 +87,7 @@ namespace PelbeRex
             atual = GameObject.FindGameObjectWithTag("Administrador").GetComponent<AdmGeral>();
             if (imagemEscudo != null)
             {
-                imagemEscudo.sprite = Resources.Load<Sprite>(atual.Minhaequipe.Nome.ToString());
+                imagemEscudo.sprite = Resources.Load<Sprite>(atual.Minhaequipe.Nome);
             }
             minhaEquipe = atual.Minhaequipe;
             if (nomeTimeLongo != null)
@@ -299,7 +299,7 @@ namespace PelbeRex
         /// </summary>
         private void ChanceDeVender()
         {
-            Equipe venda = atual.Minhaequipe;
+            Equipe comprador = atual.Minhaequipe;
             int contadorAux = 0;
             int chanceVende = UnityEngine.Random.Range(0, 20);
             // The player on offer is drawn once, before any buyer is looked for, so every buyer
@@ -319,11 +319,11 @@ namespace PelbeRex
                 // keeps its previous value.
                 while (contadorAux < 50)
                 {
-                    venda = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count)];
+                    comprador = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count)];
                     contadorAux++;
                     // A buyer qualifies only if half of its available balance covers the player's
                     // price; with price 1000 the club needs a balance of at least 2000.
-                    if (venda != atual.Minhaequipe && venda.saldoDisponivel / 2 >= atual.Minhaequipe.Jogadores[jogadorVendavel].preco)
+                    if (comprador != atual.Minhaequipe && comprador.saldoDisponivel / 2 >= atual.Minhaequipe.Jogadores[jogadorVendavel].preco)
                     {
                         int valorOferta = UnityEngine.Random.Range(10, 40);
                         valorJogador = valorJogador + valorJogador / 100 * valorOferta;
@@ -331,13 +331,13 @@ namespace PelbeRex
                         // while on vacation the sale goes through at once without asking.
                         if (!atual.gameInfo.deFerias)
                         {
-                            NPBinding.UI.ShowAlertDialogWithMultipleButtons(atual.Minhaequipe.Jogadores[jogadorVendavel].Nome, "O " + venda.Nome + " fez uma proposta por " + atual.Minhaequipe.Jogadores[jogadorVendavel].Nome + "(" + atual.Minhaequipe.Jogadores[jogadorVendavel].Forca + ") de " + valorJogador.ToString("c") + " deseja ceitar?", menuVenda, delegate(string _buttonPressed)
+                            NPBinding.UI.ShowAlertDialogWithMultipleButtons(atual.Minhaequipe.Jogadores[jogadorVendavel].Nome, "O " + comprador.Nome + " fez uma proposta por " + atual.Minhaequipe.Jogadores[jogadorVendavel].Nome + "(" + atual.Minhaequipe.Jogadores[jogadorVendavel].Forca + ") de " + valorJogador.ToString("c") + " deseja ceitar?", menuVenda, delegate(string _buttonPressed)
                             {
                                 Debug.Log("Alert dialog closed");
                                 Debug.Log("ButtonPressed=" + _buttonPressed);
                                 if (_buttonPressed == menuVenda[0] && atual.Minhaequipe.Jogadores.Remove(vendavel))
                                 {
-                                    venda.Jogadores.Add(vendavel);
+                                    comprador.Jogadores.Add(vendavel);
                                     atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
                                     ListarJogadores();
                                     AtualizarListas();
@@ -352,7 +352,7 @@ namespace PelbeRex
                         {
                             // The player is added to the buyer before RemoveAt, because the index
                             // stops pointing at that player once it is removed.
-                            venda.Jogadores.Add(atual.Minhaequipe.Jogadores[jogadorVendavel]);
+                            comprador.Jogadores.Add(atual.Minhaequipe.Jogadores[jogadorVendavel]);
                             atual.Minhaequipe.Jogadores.RemoveAt(jogadorVendavel);
                             atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
                         }
@@ -367,19 +367,19 @@ namespace PelbeRex
                 // always ends after one pass.
                 while (contadorAux < 50)
                 {
-                    venda = atual.Espanha[UnityEngine.Random.Range(0, atual.Espanha.Count)];
+                    comprador = atual.Espanha[UnityEngine.Random.Range(0, atual.Espanha.Count)];
                     contadorAux++;
                     int valorOferta = UnityEngine.Random.Range(50, 120);
                     valorJogador = valorJogador + valorJogador / 100 * valorOferta;
                     if (!atual.gameInfo.deFerias)
                     {
-                        NPBinding.UI.ShowAlertDialogWithMultipleButtons(atual.Minhaequipe.Jogadores[jogadorVendavel].Nome, "O " + venda.Nome + " fez uma proposta por " + atual.Minhaequipe.Jogadores[jogadorVendavel].Nome + "(" + atual.Minhaequipe.Jogadores[jogadorVendavel].Forca + ") de " + valorJogador.ToString("c") + " deseja ceitar?", menuVenda, delegate(string _buttonPressed)
+                        NPBinding.UI.ShowAlertDialogWithMultipleButtons(atual.Minhaequipe.Jogadores[jogadorVendavel].Nome, "O " + comprador.Nome + " fez uma proposta por " + atual.Minhaequipe.Jogadores[jogadorVendavel].Nome + "(" + atual.Minhaequipe.Jogadores[jogadorVendavel].Forca + ") de " + valorJogador.ToString("c") + " deseja ceitar?", menuVenda, delegate(string _buttonPressed)
                         {
                             Debug.Log("Alert dialog closed");
                             Debug.Log("ButtonPressed=" + _buttonPressed);
                             if (_buttonPressed == menuVenda[0] && atual.Minhaequipe.Jogadores.Remove(vendavel))
                             {
-                                venda.Jogadores.Add(vendavel);
+                                comprador.Jogadores.Add(vendavel);
                                 atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
                                 ListarJogadores();
                                 AtualizarListas();
@@ -394,7 +394,7 @@ namespace PelbeRex
                     {
                         // As in the first kind of offer, the sale goes through at once only while
                         // on vacation.
-                        venda.Jogadores.Add(atual.Minhaequipe.Jogadores[jogadorVendavel]);
+                        comprador.Jogadores.Add(atual.Minhaequipe.Jogadores[jogadorVendavel]);
                         atual.Minhaequipe.Jogadores.RemoveAt(jogadorVendavel);
                         atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
                     }
@@ -1108,21 +1108,21 @@ namespace PelbeRex
         /// <summary>
         /// Atualiza o texto colocando o nome e outros dados do jogador
         /// </summary>
-        private void setJogador(int numeur)
+        private void setJogador(int indice)
         {
-            numero = numeur;
-            nomeJogador.text = minhaEquipe.Jogadores[numeur].Nome;
-            salarioJogador.text = minhaEquipe.Jogadores[numeur].Salario.ToString("C");
-            preçoJogador.text = minhaEquipe.Jogadores[numeur].preco.ToString("C");
-            forçaJogador.text = minhaEquipe.Jogadores[numeur].Forca.ToString();
+            numero = indice;
+            nomeJogador.text = minhaEquipe.Jogadores[indice].Nome;
+            salarioJogador.text = minhaEquipe.Jogadores[indice].Salario.ToString("C");
+            preçoJogador.text = minhaEquipe.Jogadores[indice].preco.ToString("C");
+            forçaJogador.text = minhaEquipe.Jogadores[indice].Forca.ToString();
             // estrela 0 is shown as "Nenhuma"; any other value is shown as its number.
-            if (minhaEquipe.Jogadores[numeur].estrela == 0)
+            if (minhaEquipe.Jogadores[indice].estrela == 0)
             {
                 habilidadesJogador.text = "Nenhuma";
             }
             else
             {
-                habilidadesJogador.text = minhaEquipe.Jogadores[numeur].estrela.ToString();
+                habilidadesJogador.text = minhaEquipe.Jogadores[indice].estrela.ToString();
             }
         }
 
@@ -1176,7 +1176,7 @@ namespace PelbeRex
                 }
                 else
                 {
-                    Equipe venda = atual.Minhaequipe;
+                    Equipe comprador = atual.Minhaequipe;
                     int valorJogador = atual.Minhaequipe.Jogadores[numero].preco;
                     int contadorAux = 0;
                     bool vendido = false;
@@ -1184,23 +1184,23 @@ namespace PelbeRex
                     // whose available balance covers the full price buys the player.
                     while (contadorAux < 50)
                     {
-                        venda = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count)];
+                        comprador = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count)];
                         contadorAux++;
-                        if (venda != atual.Minhaequipe && venda.saldoDisponivel >= atual.Minhaequipe.Jogadores[numero].preco)
+                        if (comprador != atual.Minhaequipe && comprador.saldoDisponivel >= atual.Minhaequipe.Jogadores[numero].preco)
                         {
                             int valorOferta = UnityEngine.Random.Range(1, 20);
                             // The seller only gets half the price and 1 to 19 per cent of that half;
                             // with price 1000 the club receives 505 to 595 for the player.
                             valorJogador = valorJogador / 2;
                             valorJogador = valorJogador + valorJogador / 100 * valorOferta;
-                            NPBinding.UI.ShowAlertDialogWithSingleButton(atual.Minhaequipe.Jogadores[numero].Nome, "Vendido ao " + venda.Nome + " por " + valorJogador.ToString("c"), "Ok", delegate(string _buttonPressed)
+                            NPBinding.UI.ShowAlertDialogWithSingleButton(atual.Minhaequipe.Jogadores[numero].Nome, "Vendido ao " + comprador.Nome + " por " + valorJogador.ToString("c"), "Ok", delegate(string _buttonPressed)
                             {
                                 Debug.Log("Alert dialog closed");
                                 Debug.Log("ButtonPressed=" + _buttonPressed);
                             });
                             // Added to the buyer before RemoveAt, while numero still points at
                             // that player.
-                            venda.Jogadores.Add(atual.Minhaequipe.Jogadores[numero]);
+                            comprador.Jogadores.Add(atual.Minhaequipe.Jogadores[numero]);
                             atual.Minhaequipe.Jogadores.RemoveAt(numero);
                             atual.Minhaequipe.saldoDisponivel = atual.Minhaequipe.saldoDisponivel + valorJogador;
                             vendido = true;

@@ -39,7 +39,7 @@ namespace PelbeRex
 
             foreach (var item in atual.equipes)
             {
-                ddTimes.options.Add(new Dropdown.OptionData(item.NomeCurto.ToString()));
+                ddTimes.options.Add(new Dropdown.OptionData(item.NomeCurto));
             }
 
             // Options are sorted alphabetically, so dropdown order does not follow the order of
@@ -353,13 +353,13 @@ namespace PelbeRex
         /// Remembers the selection for Comprar and ComprarComDinheiro. The index must be below
         /// Jogadores.Count.
         /// </summary>
-        void setJogador(int numeur)
+        void setJogador(int indice)
         {
-            numero = numeur;
-            nomeJogador.text = equipeAtual.Jogadores[numeur].Nome;
-            salarioJogador.text = equipeAtual.Jogadores[numeur].Salario.ToString("C");
-            preçoJogador.text = equipeAtual.Jogadores[numeur].preco.ToString("C");
-            forçaJogador.text = equipeAtual.Jogadores[numeur].Forca.ToString();
+            numero = indice;
+            nomeJogador.text = equipeAtual.Jogadores[indice].Nome;
+            salarioJogador.text = equipeAtual.Jogadores[indice].Salario.ToString("C");
+            preçoJogador.text = equipeAtual.Jogadores[indice].preco.ToString("C");
+            forçaJogador.text = equipeAtual.Jogadores[indice].Forca.ToString();
         }
 
         /// <summary>
