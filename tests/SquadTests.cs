@@ -19,7 +19,7 @@ public class SquadTests
 
         Sessao.Cmd("press AdminMeuTime.Dispensar");
         Assert.DoesNotContain(reserva, meu.Jogadores);
-        Assert.Contains(reserva, Sessao.Adm.galeiros.Jogadores);
+        Assert.Contains(reserva, Sessao.Adm.goleiros.Jogadores);
         Assert.Equal(15, GameObject.FindGameObjectsWithTag("ListaJogador").Length);
     }
 
@@ -46,7 +46,7 @@ public class SquadTests
         Equipe meu = Sessao.Adm.Minhaequipe;
         Jogador vendido = meu.Jogadores[15];
         int saldo = meu.saldoDisponivel;
-        Equipe[] pools = { Sessao.Adm.galeiros, Sessao.Adm.zagueiros, Sessao.Adm.laterais, Sessao.Adm.meias, Sessao.Adm.atacantes };
+        Equipe[] pools = { Sessao.Adm.goleiros, Sessao.Adm.zagueiros, Sessao.Adm.laterais, Sessao.Adm.meias, Sessao.Adm.atacantes };
         int livres = pools.Sum(p => p.Jogadores.Count);
         Sessao.Cmd("press AdminMeuTime.SetJogador15", "press AdminMeuTime.LeiloarJogador");
         Assert.DoesNotContain(vendido, meu.Jogadores);

@@ -67,7 +67,7 @@ namespace PelbeRex
 
 		public GameInfo gameInfo;
 
-		public Equipe galeiros;
+		public Equipe goleiros;
 		public Equipe zagueiros;
 		public Equipe laterais;
 		public Equipe meias;
@@ -428,37 +428,37 @@ namespace PelbeRex
 			List<Equipe> Divisao3 = new List<Equipe>(20);
 			List<Equipe> Divisao4 = new List<Equipe>(4);
 
-			int renda = 16000;
-			int renda2 = 20000000;
+			int torcida = 16000;
+			int saldoInicial = 20000000;
 
 			foreach(Equipe e in equipes)
 			{
-				e.saldoDisponivel = (int)((renda2 / ((e.divisao + 1))) * 1.0f);
-				e.torcida = (int)(renda * 1.0f);
-				int x = UnityEngine.Random.Range(0, 10);
+				e.saldoDisponivel = saldoInicial / (e.divisao + 1);
+				e.torcida = torcida;
+				int acrescimo = UnityEngine.Random.Range(0, 10);
 
 
 				if(e.divisao == 0)
 				{
 					Divisao1.Add(e);
-					e.saldoDisponivel += (e.saldoDisponivel * x) / 100;
+					e.saldoDisponivel += (e.saldoDisponivel * acrescimo) / 100;
 				}
 				else if(e.divisao == 1)
 				{
 					e.saldoDisponivel = e.saldoDisponivel / 1;
-					e.saldoDisponivel += (e.saldoDisponivel * x) / 100;
+					e.saldoDisponivel += (e.saldoDisponivel * acrescimo) / 100;
 					Divisao2.Add(e);
 				}
 				else if(e.divisao == 2)
 				{
 					e.saldoDisponivel = e.saldoDisponivel / 5;
-					e.saldoDisponivel += (e.saldoDisponivel * x) / 100;
+					e.saldoDisponivel += (e.saldoDisponivel * acrescimo) / 100;
 					Divisao3.Add(e);
 				}
 				else if(e.divisao == 3)
 				{
 					e.saldoDisponivel = e.saldoDisponivel / 5;
-					e.saldoDisponivel += (e.saldoDisponivel * x) / 100;
+					e.saldoDisponivel += (e.saldoDisponivel * acrescimo) / 100;
 					Divisao4.Add(e);
 				}
 			}
@@ -581,7 +581,7 @@ namespace PelbeRex
 				}
 
 				if (e.Nome == "SEM EQUIPE #G") {
-					galeiros = e;
+					goleiros = e;
 				} else if (e.Nome == "SEM EQUIPE #Z") {
 					zagueiros = e;
 				} else if (e.Nome == "SEM EQUIPE #L") {
@@ -862,8 +862,6 @@ namespace PelbeRex
 
 		private void LoadData()
 		{
-			string folder = System.IO.Directory.GetCurrentDirectory ().ToString ();
-
 			XmlDocument doc = new XmlDocument();
 
 			for(int c = 1; c <= 131; c++)
@@ -882,8 +880,6 @@ namespace PelbeRex
 				Equipe equipe = new Equipe ();
 				try
 				{
-					XmlReaderSettings settings = new XmlReaderSettings();
-					settings.CloseInput = true;
 					using (reader)
 					{
 
@@ -891,7 +887,7 @@ namespace PelbeRex
 						{
 							if (reader.IsStartElement())
 							{
-								switch (reader.Name.ToString())
+								switch (reader.Name)
 								{
 								case "Time":
 
@@ -900,9 +896,9 @@ namespace PelbeRex
 									int.TryParse(reader["ID"].ToString(), out equipe.id);
 
 									reader.MoveToNextAttribute();
-									equipe.NomeLongo = reader["NomeCom"] as string;
-									equipe.NomeCurto = reader["NomeCur"] as string;
-									equipe.Nome = reader["Nome"] as string;
+									equipe.NomeLongo = reader["NomeCom"];
+									equipe.NomeCurto = reader["NomeCur"];
+									equipe.Nome = reader["Nome"];
 									int.TryParse(reader["Pais"], out equipe.pais);
 
 									int.TryParse(reader["Divisao"], out equipe.divisao);
@@ -931,15 +927,15 @@ namespace PelbeRex
 									j.Forca = UnityEngine.Random.Range(equipe.forca - 5 - (t * 5), equipe.forca + 1 - (t * 5));
 									if(j.Forca < 50)
 										j.Forca = 50;
-									int jgStt;
-									int.TryParse(reader["Status"], out jgStt);
+									int status;
+									int.TryParse(reader["Status"], out status);
 								
-									j.jogStatus = (Jogador.JogadorStatus)jgStt;
+									j.jogStatus = (Jogador.JogadorStatus)status;
 
-									int e;
-									int.TryParse(reader["Estrelinha"], out e);
-									j.estrela = (int)e;
-									if(e != 0)
+									int estrelinha;
+									int.TryParse(reader["Estrelinha"], out estrelinha);
+									j.estrela = estrelinha;
+									if(estrelinha != 0)
 									{
 									
 										j.Nome += "*";
@@ -958,7 +954,7 @@ namespace PelbeRex
 									estadio.nome = reader["Nome"].ToString();
 									int capacidade;
 									int.TryParse(reader["Capacidade"], out capacidade);
-									estadio.capacidade = (int)capacidade;
+									estadio.capacidade = capacidade;
 									bool propriedade;
 									bool.TryParse(reader["Propriedade"], out propriedade);
 									estadio.dono = propriedade;

@@ -933,7 +933,7 @@ namespace PelbeRex
                     // that player.
                     if (atual.Minhaequipe.Jogadores[numero].posicao == Jogador.Posicao.Goleiro)
                     {
-                        atual.galeiros.AdicionarJogador(atual.Minhaequipe.Jogadores[numero]);
+                        atual.goleiros.AdicionarJogador(atual.Minhaequipe.Jogadores[numero]);
                     }
                     if (atual.Minhaequipe.Jogadores[numero].posicao == Jogador.Posicao.Zagueiro)
                     {
