@@ -494,41 +494,41 @@ namespace PelbeRex
         {
             get
             {
-                Color tempCor1 = Color.white;
+                Color cor = Color.white;
 
                 switch (cor1)
                 {
                     case 0:
-                        tempCor1 = Color.white;
+                        cor = Color.white;
                         break;
                     case 1:
                         // Dark grey (0.25 on each channel), used in place of pure black for
                         // backgrounds.
-                        tempCor1 = new Color(0.25F, 0.25F, 0.25F);
+                        cor = new Color(0.25F, 0.25F, 0.25F);
                         break;
                     case 2:
-                        tempCor1 = Color.red;
+                        cor = Color.red;
                         break;
                     case 3:
-                        tempCor1 = Color.green;
+                        cor = Color.green;
                         break;
                     case 4:
-                        tempCor1 = new Color(0.1F, 0.5F, 1F);
+                        cor = new Color(0.1F, 0.5F, 1F);
                         break;
                     case 5:
-                        tempCor1 = new Color(0.0F, 0.0F, 0.75F);
+                        cor = new Color(0.0F, 0.0F, 0.75F);
                         break;
                     case 6:
-                        tempCor1 = Color.yellow;
+                        cor = Color.yellow;
                         break;
                     case 7:
-                        tempCor1 = new Color(0.33F, 0.01F, 0.08F);
+                        cor = new Color(0.33F, 0.01F, 0.08F);
                         break;
                     case 10:
-                        tempCor1 = new Color(0.0F, 0.75F, 0.0F);
+                        cor = new Color(0.0F, 0.75F, 0.0F);
                         break;
                 }
-                return tempCor1;
+                return cor;
             }
         }
 
@@ -540,41 +540,41 @@ namespace PelbeRex
         {
             get
             {
-                Color tempCor1 = Color.white;
+                Color cor = Color.white;
 
                 switch (cor2)
                 {
                     case 0:
-                        tempCor1 = Color.white;
+                        cor = Color.white;
                         break;
                     case 1:
-                        tempCor1 = Color.black;
+                        cor = Color.black;
                         break;
                     case 2:
-                        tempCor1 = Color.red;
+                        cor = Color.red;
                         break;
                     case 3:
                         // Unity multiplies colours channel by channel. Green (0,1,0) times gray
                         // (0.5,0.5,0.5) gives (0,0.5,0), so the alpha becomes 1 × 0.5 = 0.5.
-                        tempCor1 = Color.green * Color.gray;
+                        cor = Color.green * Color.gray;
                         break;
                     case 4:
-                        tempCor1 = new Color(0.1F, 0.5F, 1F);
+                        cor = new Color(0.1F, 0.5F, 1F);
                         break;
                     case 5:
-                        tempCor1 = new Color(0.0F, 0.0F, 0.75F);
+                        cor = new Color(0.0F, 0.0F, 0.75F);
                         break;
                     case 6:
-                        tempCor1 = Color.yellow;
+                        cor = Color.yellow;
                         break;
                     case 7:
-                        tempCor1 = new Color(0.33F, 0.01F, 0.08F);
+                        cor = new Color(0.33F, 0.01F, 0.08F);
                         break;
                     case 10:
-                        tempCor1 = new Color(0.0F, 0.75F, 0.0F);
+                        cor = new Color(0.0F, 0.75F, 0.0F);
                         break;
                 }
-                return tempCor1;
+                return cor;
             }
         }
 
@@ -759,12 +759,10 @@ namespace PelbeRex
         public void AdicionarJogador(Jogador jog)
         {
             jogadores.Add(jog);
-            int tempFoMedia;
 
             // Four equal values divided by 4 give back the strength itself. For example, (75 × 4)
             // / 4 = 75. So each call adds exactly jog.Forca to the sum.
-            tempFoMedia = (jog.Forca + jog.Forca + jog.Forca + jog.Forca) / 4;
-            forMedia = forMedia + tempFoMedia;
+            forMedia = forMedia + (jog.Forca + jog.Forca + jog.Forca + jog.Forca) / 4;
         }
 
         /// <summary>
@@ -948,7 +946,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasBrasileirao()
         {
-            double pontosPerdidos = 0 + (vitoriasBrasileirao * 3) + empatesBrasileirao;
             double pontosPossiveis = jogosBrasileirao * 3;
             porcentagemBrasileirao = pontosBrasileirao * 100;
             porcentagemBrasileirao = porcentagemBrasileirao / pontosPossiveis;
@@ -960,7 +957,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasCBD32Avos()
         {
-            double pontosPerdidos = 0 + (vitoriasCBD32 * 3) + empatesCBD32;
             double pontosPossiveis = jogosCBD32 * 3;
             porcentagemCBD32 = pontosCBD32 * 100;
             porcentagemCBD32 = porcentagemCBD32 / pontosPossiveis;
@@ -970,7 +966,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasCBD16Avos()
         {
-            double pontosPerdidos = 0 + (vitoriasCBD16 * 3) + empatesCBD16;
             double pontosPossiveis = jogosCBD16 * 3;
             porcentagemCBD16 = pontosCBD16 * 100;
             porcentagemCBD16 = porcentagemCBD16 / pontosPossiveis;
@@ -980,7 +975,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasCBD8Avos()
         {
-            double pontosPerdidos = 0 + (vitoriasCBD8 * 3) + empatesCBD8;
             double pontosPossiveis = jogosCBD8 * 3;
             porcentagemCBD8 = pontosCBD8 * 100;
             porcentagemCBD8 = porcentagemCBD8 / pontosPossiveis;
@@ -990,7 +984,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasCBD4Avos()
         {
-            double pontosPerdidos = 0 + (vitoriasCBD4 * 3) + empatesCBD4;
             double pontosPossiveis = jogosCBD4 * 3;
             porcentagemCBD4 = pontosCBD4 * 100;
             porcentagemCBD4 = porcentagemCBD4 / pontosPossiveis;
@@ -1000,7 +993,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasCBD2Avos()
         {
-            double pontosPerdidos = 0 + (vitoriasCBD2 * 3) + empatesCBD2;
             double pontosPossiveis = jogosCBD2 * 3;
             porcentagemCBD2 = pontosCBD2 * 100;
             porcentagemCBD2 = porcentagemCBD2 / pontosPossiveis;
@@ -1021,7 +1013,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasLibertadoresGrupo()
         {
-            double pontosPerdidos = 0 + (vitoriasLibertadoresGrupo * 3) + empatesLibertadoresGrupo;
             double pontosPossiveis = jogosLibertadoresGrupo * 3;
             porcentagemLibertadoresGrupo = pontosLibertadoresGrupo * 100;
             porcentagemLibertadoresGrupo = porcentagemLibertadoresGrupo / pontosPossiveis;
@@ -1031,7 +1022,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasLibertadoresQuartas()
         {
-            double pontosPerdidos = 0 + (vitoriasLibertadoresQuartas * 3) + empatesLibertadoresQuartas;
             double pontosPossiveis = jogosLibertadoresQuartas * 3;
             porcentagemLibertadoresQuartas = pontosLibertadoresQuartas * 100;
             porcentagemLibertadoresQuartas = porcentagemLibertadoresQuartas / pontosPossiveis;
@@ -1041,7 +1031,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasLibertadoresSemi()
         {
-            double pontosPerdidos = 0 + (vitoriasLibertadoresSemi * 3) + empatesLibertadoresSemi;
             double pontosPossiveis = jogosLibertadoresSemi * 3;
             porcentagemLibertadoresSemi = pontosLibertadoresSemi * 100;
             porcentagemLibertadoresSemi = porcentagemLibertadoresSemi / pontosPossiveis;
@@ -1051,7 +1040,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasLibertadoresFinal()
         {
-            double pontosPerdidos = 0 + (vitoriasLibertadoresFinal * 3) + empatesLibertadoresFinal;
             double pontosPossiveis = jogosLibertadoresFinal * 3;
             porcentagemLibertadoresFinal = pontosLibertadoresFinal * 100;
             porcentagemLibertadoresFinal = porcentagemLibertadoresFinal / pontosPossiveis;
@@ -1061,7 +1049,6 @@ namespace PelbeRex
         /// </summary>
         public void PorcentagemDeVitoriasLibertadores3colocado()
         {
-            double pontosPerdidos = 0 + (vitoriasLibertadores3Lugar * 3) + empatesLibertadores3Lugar;
             double pontosPossiveis = jogosLibertadores3Lugar * 3;
             porcentagemLibertadores3Lugar = pontosLibertadores3Lugar * 100;
             porcentagemLibertadores3Lugar = porcentagemLibertadores3Lugar / pontosPossiveis;
