@@ -27,7 +27,7 @@ namespace PelbeRex
         private int rnd;
         private int iteraçoes = 2;
 
-        private int statsPassesCertoes;
+        private int statsPassesCertos;
         private int statsPassesErrados;
         private int statsRoubadas;
 
@@ -95,14 +95,14 @@ namespace PelbeRex
 			Jogo7.SetActive(true);
 			Jogo8.SetActive(true);
 
-			GameObject PublicoJogo1 = GameObject.Find("lPublico (" + 0.ToString () + ")");
-			GameObject PublicoJogo2 = GameObject.Find("lPublico (" + 1.ToString () + ")");
-			GameObject PublicoJogo3 = GameObject.Find("lPublico (" + 2.ToString () + ")");
-			GameObject PublicoJogo4 = GameObject.Find("lPublico (" + 3.ToString () + ")");
-			GameObject PublicoJogo5 = GameObject.Find("lPublico (" + 4.ToString () + ")");
-			GameObject PublicoJogo6 = GameObject.Find("lPublico (" + 5.ToString () + ")");
-			GameObject PublicoJogo7 = GameObject.Find("lPublico (" + 6.ToString () + ")");
-			GameObject PublicoJogo8 = GameObject.Find("lPublico (" + 7.ToString () + ")");
+			GameObject PublicoJogo1 = GameObject.Find("lPublico (0)");
+			GameObject PublicoJogo2 = GameObject.Find("lPublico (1)");
+			GameObject PublicoJogo3 = GameObject.Find("lPublico (2)");
+			GameObject PublicoJogo4 = GameObject.Find("lPublico (3)");
+			GameObject PublicoJogo5 = GameObject.Find("lPublico (4)");
+			GameObject PublicoJogo6 = GameObject.Find("lPublico (5)");
+			GameObject PublicoJogo7 = GameObject.Find("lPublico (6)");
+			GameObject PublicoJogo8 = GameObject.Find("lPublico (7)");
 
 			PublicoJogo1.SetActive(true);
 			PublicoJogo2.SetActive(true);
@@ -139,10 +139,10 @@ namespace PelbeRex
 			Jogo8.SetActive(false);
 			}
 			
-			GameObject PublicoJogo5 = GameObject.Find("lPublico (" + 4.ToString () + ")");
-			GameObject PublicoJogo6 = GameObject.Find("lPublico (" + 5.ToString () + ")");
-			GameObject PublicoJogo7 = GameObject.Find("lPublico (" + 6.ToString () + ")");
-			GameObject PublicoJogo8 = GameObject.Find("lPublico (" + 7.ToString () + ")");
+			GameObject PublicoJogo5 = GameObject.Find("lPublico (4)");
+			GameObject PublicoJogo6 = GameObject.Find("lPublico (5)");
+			GameObject PublicoJogo7 = GameObject.Find("lPublico (6)");
+			GameObject PublicoJogo8 = GameObject.Find("lPublico (7)");
 
 			if(PublicoJogo5 != null)
 			{
@@ -202,17 +202,17 @@ namespace PelbeRex
 			Jogo8.SetActive(false);
 			}
 			
-			GameObject PublicoJogo1 = GameObject.Find("lPublico (" + 0.ToString () + ")");
-			GameObject PublicoJogo2 = GameObject.Find("lPublico (" + 1.ToString () + ")");
+			GameObject PublicoJogo1 = GameObject.Find("lPublico (0)");
+			GameObject PublicoJogo2 = GameObject.Find("lPublico (1)");
 			PublicoJogo1.SetActive(true);
 			PublicoJogo2.SetActive(true);
 
-			GameObject PublicoJogo3 = GameObject.Find("lPublico (" + 2.ToString () + ")");
-			GameObject PublicoJogo4 = GameObject.Find("lPublico (" + 3.ToString () + ")");
-			GameObject PublicoJogo5 = GameObject.Find("lPublico (" + 4.ToString () + ")");
-			GameObject PublicoJogo6 = GameObject.Find("lPublico (" + 5.ToString () + ")");
-			GameObject PublicoJogo7 = GameObject.Find("lPublico (" + 6.ToString () + ")");
-			GameObject PublicoJogo8 = GameObject.Find("lPublico (" + 7.ToString () + ")");
+			GameObject PublicoJogo3 = GameObject.Find("lPublico (2)");
+			GameObject PublicoJogo4 = GameObject.Find("lPublico (3)");
+			GameObject PublicoJogo5 = GameObject.Find("lPublico (4)");
+			GameObject PublicoJogo6 = GameObject.Find("lPublico (5)");
+			GameObject PublicoJogo7 = GameObject.Find("lPublico (6)");
+			GameObject PublicoJogo8 = GameObject.Find("lPublico (7)");
 
 			if(PublicoJogo3 != null)
 			{
@@ -284,17 +284,17 @@ namespace PelbeRex
 			Jogo8.SetActive(false);
 			}
 			
-			GameObject PublicoJogo1 = GameObject.Find("lPublico (" + 0.ToString () + ")");
+			GameObject PublicoJogo1 = GameObject.Find("lPublico (0)");
 		
 			PublicoJogo1.SetActive(true);
 
-			GameObject PublicoJogo2 = GameObject.Find("lPublico (" + 1.ToString () + ")");
-			GameObject PublicoJogo3 = GameObject.Find("lPublico (" + 2.ToString () + ")");
-			GameObject PublicoJogo4 = GameObject.Find("lPublico (" + 3.ToString () + ")");
-			GameObject PublicoJogo5 = GameObject.Find("lPublico (" + 4.ToString () + ")");
-			GameObject PublicoJogo6 = GameObject.Find("lPublico (" + 5.ToString () + ")");
-			GameObject PublicoJogo7 = GameObject.Find("lPublico (" + 6.ToString () + ")");
-			GameObject PublicoJogo8 = GameObject.Find("lPublico (" + 7.ToString () + ")");
+			GameObject PublicoJogo2 = GameObject.Find("lPublico (1)");
+			GameObject PublicoJogo3 = GameObject.Find("lPublico (2)");
+			GameObject PublicoJogo4 = GameObject.Find("lPublico (3)");
+			GameObject PublicoJogo5 = GameObject.Find("lPublico (4)");
+			GameObject PublicoJogo6 = GameObject.Find("lPublico (5)");
+			GameObject PublicoJogo7 = GameObject.Find("lPublico (6)");
+			GameObject PublicoJogo8 = GameObject.Find("lPublico (7)");
 
 			if(PublicoJogo2 != null)
 			{
@@ -505,7 +505,7 @@ namespace PelbeRex
 			iteraçoes = 0;
 			statsRoubadas = 0;
 			statsPassesErrados = 0;
-			statsPassesCertoes = 0;
+			statsPassesCertos = 0;
 
 			if(chave == 0)
 			{
@@ -797,14 +797,14 @@ namespace PelbeRex
 				
 			}else if(acao <= 100){//Passe do MEIO em diante
 				
-				// x picks the pass direction inside the MeioCampo helpers. The tackle check that
-				// follows runs even when the pass itself failed, so possession can flip twice in
-				// one action.
-				int x = Random.Range (1, 100);
+				// paraOndevai picks the pass direction inside the MeioCampo helpers. The tackle
+				// check that follows runs even when the pass itself failed, so possession can flip
+				// twice in one action.
+				int paraOndevai = Random.Range (1, 100);
 				
 				if(jogoAtual.PosBola == 8 || jogoAtual.PosBola == 2)
 				{
-					MeioCampo8 (jogador, x, casa);
+					MeioCampo8 (jogador, paraOndevai, casa);
 					rnd = Random.Range(0,100);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
@@ -814,7 +814,7 @@ namespace PelbeRex
 				}
 				else if(jogoAtual.PosBola == 7 || jogoAtual.PosBola == 3)
 				{
-					MeioCampo7_6 (jogador, x, casa);
+					MeioCampo7_6 (jogador, paraOndevai, casa);
 					rnd = Random.Range(0,100);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
@@ -824,7 +824,7 @@ namespace PelbeRex
 				}
 				else if(jogoAtual.PosBola == 6 || jogoAtual.PosBola == 4)
 				{
-					MeioCampo7_6 (jogador, x, casa);
+					MeioCampo7_6 (jogador, paraOndevai, casa);
 					rnd = Random.Range(0,100);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
@@ -834,7 +834,7 @@ namespace PelbeRex
 				}
 				else if(jogoAtual.PosBola == 5 || jogoAtual.PosBola == 5)
 				{
-					MeioCampo5 (jogador, x, casa);
+					MeioCampo5 (jogador, paraOndevai, casa);
 					rnd = Random.Range(0,100);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
@@ -894,10 +894,10 @@ namespace PelbeRex
 				}
 				
 			}else if(acao <= 25){ //PASSE
-				int x = Random.Range (1, 100);
+				int paraOndevai = Random.Range (1, 100);
 				if(jogoAtual.PosBola == 9 || jogoAtual.PosBola == 1)
 				{	
-					Atacante9 (jogador, x, casa);
+					Atacante9 (jogador, paraOndevai, casa);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
 						EscreverTexto (jogoAtual.Tempo.ToString() + "' " + jogador.Nome + " foi desarmado ", casa);
@@ -906,7 +906,7 @@ namespace PelbeRex
 
 				}else if(jogoAtual.PosBola == 10 || jogoAtual.PosBola == 0)
 				{
-					Atacante10 (jogador, x, casa);
+					Atacante10 (jogador, paraOndevai, casa);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
 						EscreverTexto (jogoAtual.Tempo.ToString() + "' " + jogador.Nome + " foi desarmado ", casa);
@@ -2103,86 +2103,86 @@ namespace PelbeRex
 			Campeonato camp = atual.Taça;			
 			rodada =  atual.Taça.Rodada;
 			
-			int chave1GirarHorario = 0;
+			int jogoDaChave = 0;
 
 			if(camp.Rodada <= 1)
 			{
 				if(rodada == 0)
 				{
-					chave1GirarHorario = 0; //Rodada 0 no Calendario
+					jogoDaChave = 0; //Rodada 0 no Calendario
 				}
 				else if(rodada == 1)
 				{
-					chave1GirarHorario = 1;
+					jogoDaChave = 1;
 				}
 				
-				timecasa = camp.grupos[ordem].Final[chave1GirarHorario].Time1;
-				timeFora = camp.grupos[ordem].Final[chave1GirarHorario].Time2;
+				timecasa = camp.grupos[ordem].Final[jogoDaChave].Time1;
+				timeFora = camp.grupos[ordem].Final[jogoDaChave].Time2;
 				ChecaTimeJogador ();
 				
 			}else if(camp.Rodada <= 3){
 				if(rodada == 2)
 				{
-					chave1GirarHorario = 0; //Rodada 0 no Calendario
+					jogoDaChave = 0; //Rodada 0 no Calendario
 				}
 				else if(rodada == 3)
 				{
-					chave1GirarHorario = 1;
+					jogoDaChave = 1;
 				}
-				timecasa = camp.avos16[ordem].Final[chave1GirarHorario].Time1;
-				timeFora = camp.avos16[ordem].Final[chave1GirarHorario].Time2;
+				timecasa = camp.avos16[ordem].Final[jogoDaChave].Time1;
+				timeFora = camp.avos16[ordem].Final[jogoDaChave].Time2;
 				ChecaTimeJogador ();
 				
 			}else if(camp.Rodada <= 5){
 				if(rodada == 4)
 				{
-					chave1GirarHorario = 0; //Rodada 0 no Calendario
+					jogoDaChave = 0; //Rodada 0 no Calendario
 				}
 				else if(rodada == 5)
 				{
-					chave1GirarHorario = 1;
+					jogoDaChave = 1;
 				}
-				timecasa = camp.oitavas[ordem].Final[chave1GirarHorario].Time1;
-				timeFora = camp.oitavas[ordem].Final[chave1GirarHorario].Time2;
+				timecasa = camp.oitavas[ordem].Final[jogoDaChave].Time1;
+				timeFora = camp.oitavas[ordem].Final[jogoDaChave].Time2;
 				ChecaTimeJogador ();
 				
 			}else if(camp.Rodada <= 7){
 				if(rodada == 6)
 				{
-					chave1GirarHorario = 0; //Rodada 0 no Calendario
+					jogoDaChave = 0; //Rodada 0 no Calendario
 				}
 				else if(rodada == 7)
 				{
-					chave1GirarHorario = 1;
+					jogoDaChave = 1;
 				}
-				timecasa = camp.quartas[ordem].Final[chave1GirarHorario].Time1;
-				timeFora = camp.quartas[ordem].Final[chave1GirarHorario].Time2;
+				timecasa = camp.quartas[ordem].Final[jogoDaChave].Time1;
+				timeFora = camp.quartas[ordem].Final[jogoDaChave].Time2;
 				ChecaTimeJogador ();
 				
 			}else if(camp.Rodada <= 9){
 				if(rodada == 8)
 				{
-					chave1GirarHorario = 0; //Rodada 0 no Calendario
+					jogoDaChave = 0; //Rodada 0 no Calendario
 				}
 				else if(rodada == 9)
 				{
-					chave1GirarHorario = 1;
+					jogoDaChave = 1;
 				}
-				timecasa = camp.semifinais[ordem].Final[chave1GirarHorario].Time1;
-				timeFora = camp.semifinais[ordem].Final[chave1GirarHorario].Time2;
+				timecasa = camp.semifinais[ordem].Final[jogoDaChave].Time1;
+				timeFora = camp.semifinais[ordem].Final[jogoDaChave].Time2;
 				ChecaTimeJogador ();
 				
 			}else if(camp.Rodada <= 11){
 				if(rodada == 10)
 				{
-					chave1GirarHorario = 0; //Rodada 0 no Calendario
+					jogoDaChave = 0; //Rodada 0 no Calendario
 				}
 				else if(rodada == 11)
 				{
-					chave1GirarHorario = 1;
+					jogoDaChave = 1;
 				}
-				timecasa = camp.finais[ordem].Final[chave1GirarHorario].Time1;
-				timeFora = camp.finais[ordem].Final[chave1GirarHorario].Time2;
+				timecasa = camp.finais[ordem].Final[jogoDaChave].Time1;
+				timeFora = camp.finais[ordem].Final[jogoDaChave].Time2;
 				ChecaTimeJogador ();
 			}
 		}
@@ -2194,7 +2194,7 @@ namespace PelbeRex
 			
 			// Chooses which leg of a knockout tie is played: 0 in the even round and 1 in the odd
 			// round.
-			int chaveGirarOrdem = 0;	//Girar horario de cada rodada para ultima chave
+			int jogoDaChave = 0;
 			
 			if(camp.Rodada < 6)
 			{
@@ -2221,15 +2221,15 @@ namespace PelbeRex
 			{
 					if(rodada == 6)
 					{
-						chaveGirarOrdem = 0; //Rodada 0 no Calendario
+						jogoDaChave = 0; //Rodada 0 no Calendario
 					}
 					else if(rodada == 7)
 					{
-						chaveGirarOrdem = 1;
+						jogoDaChave = 1;
 					}
 					
-					timecasa = camp.quartas[ordem].Final[chaveGirarOrdem].Time1;
-					timeFora = camp.quartas[ordem].Final[chaveGirarOrdem].Time2;
+					timecasa = camp.quartas[ordem].Final[jogoDaChave].Time1;
+					timeFora = camp.quartas[ordem].Final[jogoDaChave].Time2;
 
 					ChecaTimeJogador ();
 					
