@@ -19,11 +19,11 @@ public class Carregar : MonoBehaviour {
             Debug.Log(item);
             if(File.Exists(item))
             {
-                FileStream coco = File.Open(item, FileMode.Open);
+                FileStream arquivo = File.Open(item, FileMode.Open);
                 // Skips the folder path plus one separator character, so the dropdown shows only
                 // the file name.
-                jogos.options.Add(new Dropdown.OptionData(coco.Name.Substring(Application.persistentDataPath.Length+1)));
-                coco.Close();
+                jogos.options.Add(new Dropdown.OptionData(arquivo.Name.Substring(Application.persistentDataPath.Length+1)));
+                arquivo.Close();
             }
         }
 	}

@@ -28,50 +28,50 @@ public class DefinirTime : MonoBehaviour {
         int count = 0;
         foreach (var item in admGeral.Minhaequipe.Jogadores)
         {
-            string tricolor = string.Empty;
+            string rotulo = string.Empty;
             // Every player clones titulares[0]. The other titulares entries are used only in touch
             // handling.
-            GameObject jogadorPrefab = Instantiate(titulares[0]);
-            jogadorPrefab.GetComponentInChildren<Image>().color = admGeral.Minhaequipe.CorTexto;
-            jogadorPrefab.GetComponentInChildren<Text>().color = admGeral.Minhaequipe.CorFundo;
-            jogadorPrefab.GetComponentInChildren<Outline>().effectColor = admGeral.Minhaequipe.CorTexto;
+            GameObject ficha = Instantiate(titulares[0]);
+            ficha.GetComponentInChildren<Image>().color = admGeral.Minhaequipe.CorTexto;
+            ficha.GetComponentInChildren<Text>().color = admGeral.Minhaequipe.CorFundo;
+            ficha.GetComponentInChildren<Outline>().effectColor = admGeral.Minhaequipe.CorTexto;
             if (item.posicao == PelbeRex.Jogador.Posicao.Goleiro)
             {
-                tricolor = "(G) ";
+                rotulo = "(G) ";
                 // The goalkeeper's image uses the background colour instead of the text colour.
-                jogadorPrefab.GetComponentInChildren<Image>().color = admGeral.Minhaequipe.CorFundo;
+                ficha.GetComponentInChildren<Image>().color = admGeral.Minhaequipe.CorFundo;
             }
             else if (item.posicao == PelbeRex.Jogador.Posicao.Zagueiro)
             {
-                tricolor = "(Z) ";
+                rotulo = "(Z) ";
             }
             else if (item.posicao == PelbeRex.Jogador.Posicao.Lateral)
             {
-                tricolor = "(L) ";
+                rotulo = "(L) ";
             }
             else if (item.posicao == PelbeRex.Jogador.Posicao.Meia)
             {
-                tricolor = "(M) ";
+                rotulo = "(M) ";
             }
             else if (item.posicao == PelbeRex.Jogador.Posicao.Atacante)
             {
-                tricolor = "(A) ";
+                rotulo = "(A) ";
             }
-            tricolor += item.Nome + " " + item.Forca;
+            rotulo += item.Nome + " " + item.Forca;
             // Only the first 31 players get a target frame. Positioning below still reads
             // framesElenco[count] for every player, so framesElenco needs one entry per player.
             if (count < 31)
             {
-                jogadorPrefab.GetComponentInChildren<InfoJogador>().transformAlvo = framesElenco[count].transform;
+                ficha.GetComponentInChildren<InfoJogador>().transformAlvo = framesElenco[count].transform;
             }
-            jogadorPrefab.GetComponentInChildren<InfoJogador>().drag = false;
-            jogadorPrefab.transform.position = framesElenco[count].transform.position;
+            ficha.GetComponentInChildren<InfoJogador>().drag = false;
+            ficha.transform.position = framesElenco[count].transform.position;
 
             // Setting parent keeps world position, so the copy stays over its frame. The scale is
             // then reset to 1 because reparenting adjusts the local scale.
-            jogadorPrefab.transform.parent = canvas.transform;
-            jogadorPrefab.transform.localScale = new Vector3(1f, 1f, 1f);
-            jogadorPrefab.GetComponentInChildren<Text>().text = tricolor;
+            ficha.transform.parent = canvas.transform;
+            ficha.transform.localScale = new Vector3(1f, 1f, 1f);
+            ficha.GetComponentInChildren<Text>().text = rotulo;
             count++;
         }
     }
@@ -111,9 +111,9 @@ public class DefinirTime : MonoBehaviour {
                 }
                 foreach (var item2 in framesTitulares)
                 {
-                    Vector2 article = item2.transform.position;
+                    Vector2 posicaoFrame = item2.transform.position;
                     // The first frame within 45 units of the touch becomes frameAlvo.
-                    if (Mathf.Abs(Vector2.Distance(article, pos)) < 45)
+                    if (Mathf.Abs(Vector2.Distance(posicaoFrame, pos)) < 45)
                     {
                         item2.GetComponentInChildren<Image>().color = Color.red;
                         frameAlvo = item2;

@@ -21,14 +21,14 @@ public class TextoColoridoScrit : MonoBehaviour
         // textos must be assigned in the inspector; only images is null-checked.
         foreach (Text a in textos)
         {
-            a.color = (Color)atual.Minhaequipe.CorTexto;
+            a.color = atual.Minhaequipe.CorTexto;
         }
 
         if (images != null)
         {
             foreach (Image a in images)
             {
-                a.color = (Color)atual.Minhaequipe.CorFundo;
+                a.color = atual.Minhaequipe.CorFundo;
             }
         }
 	
