@@ -142,7 +142,7 @@ public class FBScript : MonoBehaviour
             LastResponse = "Success Response:\n" + result.RawResult;
             // Both profile requests go out only after a successful login. Their callbacks may
             // arrive in either order, so avatar and nome are set separately.
-            FB.API("/me", HttpMethod.GET, HandleUserNamer);
+            FB.API("/me", HttpMethod.GET, HandleUserName);
             FB.API("/me/picture?type=large", HttpMethod.GET, ProfilePhotoCallback);
             Debug.Log("Success - Check log for details \n" + result.RawResult);
         }
@@ -166,7 +166,7 @@ public class FBScript : MonoBehaviour
 
     }
 
-    void HandleUserNamer(IResult result)
+    void HandleUserName(IResult result)
     {
         if (result == null || result.ResultDictionary == null)
         {

@@ -49,7 +49,7 @@ namespace PelbeRex
         public Image imagemFundo;
         public Image imagemEscudo;
         private List<GameObject> objs;
-        private Infos sd;
+        private Infos infos;
         /// <summary>
         /// Index into minhaEquipe.Jogadores of the player picked with a SetJogadorN button; -1
         /// means no player is picked and makes Dispensar and LeiloarJogador do nothing.
@@ -78,7 +78,7 @@ namespace PelbeRex
 
         void Start()
         {
-            sd = new Infos();
+            infos = new Infos();
             menuVenda = new string[2];
             menuVenda[0] = "Aceitar";
             menuVenda[1] = "Recusar";
@@ -168,7 +168,7 @@ namespace PelbeRex
             // whenever nomeCampeonato is set and dataPos is not 0.
             if (nomeCampeonato != null && atual.gameInfo.dataPos != 0 && atual.gameInfo.dataPos % atual.gameInfo.autoSaveTurnos == 0 && atual.gameInfo.autoSave)
             {
-                sd.AutoSave();
+                infos.AutoSave();
             }
             // Random offers can only come on calendar positions 1, 20, 21 and 30, and only when no
             // offer was made yet.

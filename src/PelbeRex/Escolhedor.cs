@@ -55,9 +55,9 @@ namespace PelbeRex {
                 foreach(GameObject tog in togs) {
                     tog.transform.localScale = new Vector3(1f, 1f, 1f);
 
-                    Vector2 touchObj = tog.transform.position;
+                    Vector2 posicaoTog = tog.transform.position;
 
-                    if (Mathf.Abs(Vector2.Distance(touchObj, touchPos)) < 25) {
+                    if (Mathf.Abs(Vector2.Distance(posicaoTog, touchPos)) < 25) {
                         tog.transform.localScale = new Vector3(2f, 2f, 1f);
                     } else {
                         tog.transform.localScale = new Vector3(1f, 1f, 1f);

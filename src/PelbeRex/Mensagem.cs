@@ -11,10 +11,10 @@ namespace PelbeRex {
 		/// <summary>
 		/// id is not set here; it stays 0 until assigned elsewhere.
 		/// </summary>
-		public Mensagem (string tit, string rod, string cor) {
-			titulo = tit;
-			corpo = cor;
-			rodada = rod;
+		public Mensagem (string titulo, string rodada, string corpo) {
+			this.titulo = titulo;
+			this.corpo = corpo;
+			this.rodada = rodada;
 		}
 
 	}

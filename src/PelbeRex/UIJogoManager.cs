@@ -16,9 +16,9 @@ namespace PelbeRex
         public string anoNascimento;
 
 
-        public Treinador (string nom, string nacionalidade, string ano)
+        public Treinador (string nome, string nacionalidade, string ano)
         {
-            nome=nom;
+            this.nome=nome;
             this.nacionalidade=nacionalidade;
             anoNascimento=ano;
         }
@@ -80,14 +80,14 @@ public class UIJogoManager : MonoBehaviour {
 
         }
 
-        Campeonato campeao=null;
+        Campeonato campeonato=null;
 
 
         // The competition comes from the calendar entry at dataPos. Values other than the three
         // handled leave the labels untouched.
         if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Continental)
         {
-            campeao = atual.CopaContinental;
+            campeonato = atual.CopaContinental;
             rodada = atual.CopaContinental.Rodada;
 
             // Rodada is zero-based, so round 0 shows as "Rodada 1".
@@ -134,25 +134,25 @@ public class UIJogoManager : MonoBehaviour {
             }
 
             // Season year is 2016 plus elapsed years, e.g. anos 2 gives "2018".
-            nomeCamp.text = "Campeonato " + campeao.Nome + " " + (2016 + atual.gameInfo.anos).ToString();
+            nomeCamp.text = "Campeonato " + campeonato.Nome + " " + (2016 + atual.gameInfo.anos).ToString();
 
         }
         else if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Copa)
         {
-            campeao = atual.Taça;
+            campeonato = atual.Taça;
             rodada = atual.Taça.Rodada;
 
             rodadaCamp.text = "Rodada " + (rodada + 1).ToString();
-            campeao = atual.Taça;
+            campeonato = atual.Taça;
             rodada = atual.Taça.Rodada;
 
             rodadaCamp.text = "Rodada " + (rodada + 1).ToString();
 
-            nomeCamp.text = "Campeonato " + campeao.Nome + " " + (2016 + atual.gameInfo.anos).ToString();
+            nomeCamp.text = "Campeonato " + campeonato.Nome + " " + (2016 + atual.gameInfo.anos).ToString();
         }
         else if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Liga)
         {
-            campeao = atual.LigaDivi1;
+            campeonato = atual.LigaDivi1;
             rodada = atual.LigaDivi1.Rodada;
 
 
@@ -161,20 +161,20 @@ public class UIJogoManager : MonoBehaviour {
             // divisao 0, 1 or 2 picks the league. Any other value keeps LigaDivi1.
             if (campAtual == 0)
             {
-                campeao = atual.LigaDivi1;
+                campeonato = atual.LigaDivi1;
             }
             else if (campAtual == 1)
             {
-                campeao = atual.LigaDivi2;
+                campeonato = atual.LigaDivi2;
             }
             else if (campAtual == 2)
             {
-                campeao = atual.LigaDivi3;
+                campeonato = atual.LigaDivi3;
             }
 
-            rodada = campeao.Rodada;
+            rodada = campeonato.Rodada;
 
-            nomeCamp.text = "Campeonato " + campeao.Nome + " " + (2016 + atual.gameInfo.anos).ToString();
+            nomeCamp.text = "Campeonato " + campeonato.Nome + " " + (2016 + atual.gameInfo.anos).ToString();
 
             
 
