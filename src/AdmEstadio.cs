@@ -24,9 +24,9 @@ public class AdmEstadio : MonoBehaviour{
 		atual=GameObject.FindGameObjectWithTag("Administrador").GetComponent<AdmGeral>();
 		// This sums wages over the whole squad and is shown once. Later wage changes are not
 		// reflected on this screen.
-		int auxSalario=0;
+		int folhaSalarial=0;
 		foreach(Jogador _jogador in atual.Minhaequipe.Jogadores){
-			auxSalario+=_jogador.Salario;
+			folhaSalarial+=_jogador.Salario;
 		}
 		// Only non-owned stadiums get the ownership note; the modern and roof tags are added
 		// regardless.
@@ -43,7 +43,7 @@ public class AdmEstadio : MonoBehaviour{
 		}
 		lotacaoMaxima.text=atual.Minhaequipe.estadio.capacidade.ToString("d");
 		ingressoValor.text=atual.Minhaequipe.estadio.valorIngresso.ToString("c");
-		salarioDosJogadores.text=auxSalario.ToString("c");
+		salarioDosJogadores.text=folhaSalarial.ToString("c");
 		// The minus sign is written first and the formatted balance is appended after it.
 		saldoDisponivel.text="";
 		if(atual.Minhaequipe.saldoDisponivel<0){

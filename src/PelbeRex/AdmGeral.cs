@@ -918,13 +918,13 @@ namespace PelbeRex
 								case "Jogador":
 									Jogador j = new Jogador();
 									j.Nome = reader["Nome"].ToString();
-									int p;
-									int.TryParse(reader["Posicao"], out p);
-									j.posicao = (Jogador.Posicao)p;
-									int t;
-									int.TryParse(reader["Titularidade"], out t);
-									j.titularAtual = (Jogador.Titularidade)t;
-									j.Forca = UnityEngine.Random.Range(equipe.forca - 5 - (t * 5), equipe.forca + 1 - (t * 5));
+									int posicao;
+									int.TryParse(reader["Posicao"], out posicao);
+									j.posicao = (Jogador.Posicao)posicao;
+									int titularidade;
+									int.TryParse(reader["Titularidade"], out titularidade);
+									j.titularAtual = (Jogador.Titularidade)titularidade;
+									j.Forca = UnityEngine.Random.Range(equipe.forca - 5 - (titularidade * 5), equipe.forca + 1 - (titularidade * 5));
 									if(j.Forca < 50)
 										j.Forca = 50;
 									int status;

@@ -300,7 +300,7 @@ namespace PelbeRex
         private void ChanceDeVender()
         {
             Equipe comprador = atual.Minhaequipe;
-            int contadorAux = 0;
+            int tentativas = 0;
             int chanceVende = UnityEngine.Random.Range(0, 20);
             // The player on offer is drawn once, before any buyer is looked for, so every buyer
             // tried in the loops below bids for the same player.
@@ -317,10 +317,10 @@ namespace PelbeRex
             {
                 // Tries at most 50 random clubs; if none qualifies, no offer is made and ofertado
                 // keeps its previous value.
-                while (contadorAux < 50)
+                while (tentativas < 50)
                 {
                     comprador = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count)];
-                    contadorAux++;
+                    tentativas++;
                     // A buyer qualifies only if half of its available balance covers the player's
                     // price; with price 1000 the club needs a balance of at least 2000.
                     if (comprador != atual.Minhaequipe && comprador.saldoDisponivel / 2 >= atual.Minhaequipe.Jogadores[jogadorVendavel].preco)
@@ -365,10 +365,10 @@ namespace PelbeRex
             {
                 // In this branch the first club drawn is used with no balance check, so the loop
                 // always ends after one pass.
-                while (contadorAux < 50)
+                while (tentativas < 50)
                 {
                     comprador = atual.Espanha[UnityEngine.Random.Range(0, atual.Espanha.Count)];
-                    contadorAux++;
+                    tentativas++;
                     int valorOferta = UnityEngine.Random.Range(50, 120);
                     valorJogador = valorJogador + valorJogador / 100 * valorOferta;
                     if (!atual.gameInfo.deFerias)
@@ -1178,14 +1178,14 @@ namespace PelbeRex
                 {
                     Equipe comprador = atual.Minhaequipe;
                     int valorJogador = atual.Minhaequipe.Jogadores[numero].preco;
-                    int contadorAux = 0;
+                    int tentativas = 0;
                     bool vendido = false;
                     // Up to 50 random clubs are tried; the first club other than the player's own
                     // whose available balance covers the full price buys the player.
-                    while (contadorAux < 50)
+                    while (tentativas < 50)
                     {
                         comprador = atual.Brasil[UnityEngine.Random.Range(0, atual.Brasil.Count)];
-                        contadorAux++;
+                        tentativas++;
                         if (comprador != atual.Minhaequipe && comprador.saldoDisponivel >= atual.Minhaequipe.Jogadores[numero].preco)
                         {
                             int valorOferta = UnityEngine.Random.Range(1, 20);

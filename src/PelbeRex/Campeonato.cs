@@ -227,37 +227,37 @@ namespace PelbeRex
 		public int PegarProximoTime(int index)
 		{
 			// Random.Range with int arguments excludes the upper bound, so draws run from 0 to 18.
-			int aux = UnityEngine.Random.Range (0, 19);
+			int sorteado = UnityEngine.Random.Range (0, 19);
 
-			while (aux == index) {
-				aux = UnityEngine.Random.Range(0, 19);
+			while (sorteado == index) {
+				sorteado = UnityEngine.Random.Range(0, 19);
 			}
 
-			int cont = 0;
+			int passos = 0;
 			
-			while(sorteados.Contains(aux) || aux == index)
+			while(sorteados.Contains(sorteado) || sorteado == index)
 			{
-				aux += 1;
-				cont++;
+				sorteado += 1;
+				passos++;
 				// Reaching 20 wraps to 0, so the scan also reaches the indices below the first draw.
-				if(aux == 20)
+				if(sorteado == 20)
 				{
-					aux = 0;
+					sorteado = 0;
 				}
 
 				// Caps the scan at 50 steps. If every candidate is already in sorteados, the value
 				// returned is one already drawn, and it is not added again.
-				if(cont > 50)
+				if(passos > 50)
 				{
 					break;
 				}
 
 			}
-			if(!sorteados.Contains(aux))
+			if(!sorteados.Contains(sorteado))
 			{
-				sorteados.Add (aux);
+				sorteados.Add (sorteado);
 			}
-			return aux;
+			return sorteado;
 		}
 
 		public void SortearJogos() {
