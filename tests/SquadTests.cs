@@ -149,11 +149,15 @@ public class SquadTests
         Sessao.Cmd("press ComprarJogadores.SetJogador3", "press ComprarJogadores.Comprar", "press ComprarJogadores.ComprarComDinheiro");
         Assert.Contains(caro, outro.Jogadores);
         Assert.StartsWith("Você não tem dinheiro em caixa", NPBinding.UI.Abertos.Single().Mensagem);
+        // Neither the alert nor a press with no store money drops the pick.
+        meu.saldoDisponivel = caro.preco;
+        Sessao.Cmd("answer OK", "press ComprarJogadores.ComprarComDinheiro", "press ComprarJogadores.Comprar");
+        Assert.Contains(caro, meu.Jogadores);
 
         // A pick does not carry over to another club's list.
         int elenco = meu.Jogadores.Count;
         meu.saldoDisponivel = 1000000000;
-        Sessao.Cmd("answer OK", "press ComprarJogadores.SetJogador3", "pick ddTimes CLUBE 002", "press ComprarJogadores.Comprar");
+        Sessao.Cmd("press ComprarJogadores.SetJogador3", "pick ddTimes CLUBE 002", "press ComprarJogadores.Comprar");
         Assert.Equal(elenco, meu.Jogadores.Count);
     }
 

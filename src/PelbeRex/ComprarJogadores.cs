@@ -26,8 +26,9 @@ namespace PelbeRex
         private Equipe equipeAtual;
         private string nomedoTime;
         /// <summary>
-        /// Row picked with a SetJogadorN button; -1, as after each refresh of the list, means no
-        /// player is picked and makes Comprar and ComprarComDinheiro do nothing.
+        /// Row picked with a SetJogadorN button; -1, as when the screen opens, after a buy or after
+        /// another club is picked, means no player is picked and makes Comprar and
+        /// ComprarComDinheiro do nothing. A press that moves nobody keeps the pick.
         /// </summary>
         private int numero;
 
@@ -59,6 +60,7 @@ namespace PelbeRex
             // equipeAtual stays null on the first refresh.
             nomedoTime = "AMÉRICA-MG";
 
+            numero = -1;
             AtualizaLista();
         }
 
@@ -71,7 +73,6 @@ namespace PelbeRex
 
         public void AtualizaLista()
         {
-            numero = -1;
             // Needs at least 32 rows in objs, or this throws.
             for (int i = 0; i < 32; i++)
             {
@@ -208,6 +209,7 @@ namespace PelbeRex
         public void NomeDoTime()
         {
             nomedoTime = ddTimes.captionText.text;
+            numero = -1;
             AtualizaLista();
         }
 
@@ -379,6 +381,7 @@ namespace PelbeRex
                 // at the next player.
                 atual.Minhaequipe.saldoDisponivel -= equipeAtual.Jogadores[numero].preco;
                 equipeAtual.Jogadores.RemoveAt(numero);
+                numero = -1;
 
             }
             else
@@ -404,6 +407,7 @@ namespace PelbeRex
             {
                 atual.Minhaequipe.Jogadores.Add(equipeAtual.Jogadores[numero]);
                 equipeAtual.Jogadores.RemoveAt(numero);
+                numero = -1;
             }
             else if (atual.Minhaequipe.Jogadores.Count > 31)
             {
