@@ -266,7 +266,8 @@ public class AdmEstadio : MonoBehaviour{
 	public void Construir90k(){
 		Construir(90000);
 	}
-	// A new stadium costs the screen's 4,000 per seat; it is the club's own, plain and keeps the name.
+	// A new stadium costs the screen's 4,000 per seat; it is the club's own, plain and keeps the name,
+	// and the labels and the prices that follow the capacity are shown anew.
 	private void Construir(int lugares){
 		int preco=lugares*4000;
 		if(atual.Minhaequipe.saldoDisponivel>=preco){
@@ -276,6 +277,11 @@ public class AdmEstadio : MonoBehaviour{
 			atual.Minhaequipe.estadio.moderno=false;
 			atual.Minhaequipe.estadio.cobertura=false;
 			nomeEstadio.text=atual.Minhaequipe.estadio.nome;
+			lotacaoMaxima.text=atual.Minhaequipe.estadio.capacidade.ToString("d");
+			saldoDisponivel.text=atual.Minhaequipe.saldoDisponivel.ToString("c");
+			precoAtualizacao=10000000;
+			valorModernizacao=atual.Minhaequipe.estadio.capacidade*2000;
+			valorCobertura=atual.Minhaequipe.estadio.capacidade*1000;
 			ResetarBts();
 			NPBinding.UI.ShowAlertDialogWithSingleButton("Alerta!", "Seu novo estádio de "+lugares.ToString("N0")+" lugares foi construído","Entendi", (_buttonPressed)=>{
 				Debug.Log("Alert dialog closed");

@@ -97,7 +97,7 @@ public class DefinirTime : MonoBehaviour {
         {
             foreach (var item in titulares)
             {
-                if (!touchRay != !item)
+                if (!touchRay || !item)
                 {
                     break;
                 }

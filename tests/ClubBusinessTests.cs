@@ -39,7 +39,7 @@ public class ClubBusinessTests
     public void NewStadiumIsBuiltOnlyWhenTheBalanceCoversIt()
     {
         Sessao.NoHub();
-        Meu.estadio.cobertura = true;
+        Meu.estadio.moderno = Meu.estadio.cobertura = true;
         Sessao.Cmd("press AdminMeuTime.AdmMeuTimeEstadio");
         int capacidade = Meu.estadio.capacidade;
         Meu.saldoDisponivel = 65000 * 4000 - 1;
@@ -55,6 +55,10 @@ public class ClubBusinessTests
         Assert.Equal(300000000 - 260000000, Meu.saldoDisponivel);
         Assert.True(Meu.estadio.dono && !Meu.estadio.moderno && !Meu.estadio.cobertura);
         Assert.Equal(nome, Sessao.Texto("nomeEstadio"));
+        Assert.Equal("65000", Sessao.Texto("lotacaoMaxima"));
+        Assert.Equal(40000000.ToString("c"), Sessao.Texto("saldoDisponivel"));
+        Assert.Contains(130000000.ToString("c"), Sessao.Script<AdmEstadio>().btModernizar.GetComponentInChildren<Text>().text);
+        Assert.Contains(10000000.ToString("c"), Sessao.Script<AdmEstadio>().btExpandir.GetComponentInChildren<Text>().text);
         Assert.DoesNotContain("COBERTO", Sessao.Script<AdmEstadio>().btCobertura.GetComponentInChildren<Text>().text);
         Assert.Equal("Seu novo estádio de 65,000 lugares foi construído", NPBinding.UI.Abertos.Single().Mensagem.Replace(".", ","));
     }
@@ -114,6 +118,12 @@ public class ClubBusinessTests
         Assert.Equal(confrontos, Sessao.Adm.Taça.grupos.Select(g => g.Final[1].Time1.Nome + "-" + g.Final[1].Time2.Nome));
         Assert.Equal(adversario, Sessao.Texto("nome"));
         Assert.Equal("CLUBE 003", Sessao.Texto("nomeTime"));
+
+        // After the load a released player goes to the loaded free pool and a sold one to a loaded club.
+        Jogador reserva = Meu.Jogadores[1], vendido = Meu.Jogadores[15];
+        Sessao.Cmd("press AdminMeuTime.SetJogador1", "press AdminMeuTime.Dispensar", "press AdminMeuTime.SetJogador14", "press AdminMeuTime.LeiloarJogador");
+        Assert.Contains(reserva, Sessao.Adm.equipes.Single(e => e.Nome == "SEM EQUIPE #G").Jogadores);
+        Assert.Contains(Sessao.Adm.equipes, e => e.Jogadores.Contains(vendido) && e != Meu);
     }
 
     [Fact]

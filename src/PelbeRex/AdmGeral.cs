@@ -1003,6 +1003,14 @@ namespace PelbeRex
 				this.gameInfo = gameData.gameInfo;
 				this.minhaequipe = gameData.minhaequipe;
 				this.equipes = gameData.equipes;
+				// The free pools and the buyers' lists hold the loaded clubs, not the new game's.
+				goleiros = equipes.Find(e => e.Nome == "SEM EQUIPE #G");
+				zagueiros = equipes.Find(e => e.Nome == "SEM EQUIPE #Z");
+				laterais = equipes.Find(e => e.Nome == "SEM EQUIPE #L");
+				meias = equipes.Find(e => e.Nome == "SEM EQUIPE #M");
+				atacantes = equipes.Find(e => e.Nome == "SEM EQUIPE #A");
+				Brasil = equipes.FindAll(e => e.pais == (int)Paises.Brasil && !e.Nome.StartsWith("SEM EQUIPE #"));
+				Espanha = equipes.FindAll(e => e.pais == (int)Paises.Espanha);
 				this.treinado = gameData.treinador;
 				LigaDivi1 = new Campeonato(0, "Brasileiro - Serie A", Campeonatos.Liga, 20, gameData.equipesSerieA);
 				LigaDivi2 = new Campeonato(1, "Brasileiro - Serie B", Campeonatos.Liga, 20, gameData.equipesSerieB);
