@@ -562,9 +562,9 @@ namespace PelbeRex
 			foreach (Equipe e in equipes) {
 
 				foreach (Jogador j in e.Jogadores) {
-					j.Salario = (int)(j.Forca * j.Forca * j.Forca * 2 * (((j.Forca * 2) - 99) * (0.001 + (double)j.Forca * 0.00002)));
+					j.Salario = (int)(j.Forca * j.Forca * j.Forca * 2 * (((j.Forca * 2) - 99) * (0.001 + j.Forca * 0.00002)));
 					j.Salario = (int)(j.Salario * UnityEngine.Random.Range (0.8f, 1.2f));
-					j.preco = (int)(j.Forca * j.Forca * j.Forca * 60 * (((j.Forca*2) - 99) * (0.001 + (double)j.Forca * 0.00009)));
+					j.preco = (int)(j.Forca * j.Forca * j.Forca * 60 * (((j.Forca*2) - 99) * (0.001 + j.Forca * 0.00009)));
 					j.preco = (int)(j.preco * UnityEngine.Random.Range (0.8f, 1.2f));
 				}
 
@@ -738,10 +738,6 @@ namespace PelbeRex
 		}
 
 		public void ComprarDispensarLeiloar(Equipe equipe){
-			int x = equipe.Jogadores.Count;
-
-			int n = UnityEngine.Random.Range (0, 5);
-
 			equipe.DefinirTimeTitular ();
 
 
@@ -862,8 +858,6 @@ namespace PelbeRex
 
 		private void LoadData()
 		{
-			XmlDocument doc = new XmlDocument();
-
 			for(int c = 1; c <= 131; c++)
 			{
 

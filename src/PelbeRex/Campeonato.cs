@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
 using VoxelBusters.NativePlugins.UI;
 using VoxelBusters.NativePlugins;
@@ -356,7 +355,7 @@ namespace PelbeRex
 			}
 
 
-			List<Equipe> confronto = new List<Equipe>();
+			List<Equipe> confronto;
 
 			// Quarterfinal winners pair in order: tie 0 with tie 1, and tie 2 with tie 3.
 			for (int i = 0; i <= 1; i++) {
@@ -389,7 +388,7 @@ namespace PelbeRex
 			}
 
 
-			List<Equipe> confronto = new List<Equipe>();
+			List<Equipe> confronto;
 			
 			// The winner of group i meets the runner-up of group 3-i: A1-D2, B1-C2, C1-B2 and
 			// D1-A2. No tie pairs two teams from the same group.
@@ -477,7 +476,7 @@ namespace PelbeRex
 
 			}
 
-			List<Equipe> confronto = new List<Equipe>();
+			List<Equipe> confronto;
 			
 			
 			// finais[0] is the final between the semifinal winners; finais[1] below matches the
@@ -520,7 +519,7 @@ namespace PelbeRex
 			}
 
 
-			List<Equipe> confronto = new List<Equipe>();
+			List<Equipe> confronto;
 			
 			for (int i = 0; i <= 1; i++) {
 				confronto = new List<Equipe>();
@@ -553,7 +552,7 @@ namespace PelbeRex
 
 
 
-			List<Equipe> confronto = new List<Equipe>();
+			List<Equipe> confronto;
 			
 			for (int i = 0; i <= 3; i++) {
 				confronto = new List<Equipe>();
@@ -583,7 +582,7 @@ namespace PelbeRex
 			}
 
 
-			List<Equipe> confronto = new List<Equipe>();
+			List<Equipe> confronto;
 			
 			// The winners of ties 2i and 2i+1 meet, so the bracket stays fixed by position.
 			for (int i = 0; i <= 7; i++) {
@@ -613,7 +612,7 @@ namespace PelbeRex
 				grupos[i].Times [1].saldoDisponivel += 125000;
 			}
 
-			List<Equipe> confronto = new List<Equipe>();
+			List<Equipe> confronto;
 			
 			for (int i = 0; i <= 15; i++) {
 				confronto = new List<Equipe>();
@@ -1020,13 +1019,11 @@ namespace PelbeRex
             // A new draw starts a new list, so drawing again does not add the fixtures twice.
             calendario = new List<Calendario>();
             int numberTeams = times.Count - 1;
-	        int homeGames = times.Count / 2;
 	        int awayGames = times.Count / 2;
                 
 			int game = 0;
 			int turn = 0;
 
-			int cont = 0;
                 
             // assign teams to home and away lists
 
@@ -1083,20 +1080,10 @@ namespace PelbeRex
 							
 						}
 
-						cont++;
 					}
 					
 					// rotate the teams
-					Equipe nextUp, nextDown;
-
-					if(away.Count() == 1)
-					{
-						nextDown = home[0];
-					}
-					else
-					{
-						nextDown = home[1];
-					}
+					Equipe nextUp;
 
 					// Rotation step: away[0] moves up to home[1], the rest of home shifts one
 					// place right, and the last home team drops to the end of away. With a single

@@ -720,7 +720,6 @@ namespace PelbeRex
         /// </summary>
         public int AtualizaDesarme(Jogador jogador)
         {
-            desarmePorcen = 70 - (200 - (jogador.Forca * 2 + (100 - jogador.Forca)));
             desarmePorcen = jogador.Forca / 3;
 
             if (jogador.posicao == Jogador.Posicao.Atacante)

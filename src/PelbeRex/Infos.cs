@@ -157,7 +157,7 @@ namespace PelbeRex
                 bf.Serialize(file, data);
                 file.Close();
             }
-            catch (Exception er)
+            catch (Exception)
             {
                 return;
             }

@@ -656,7 +656,6 @@ namespace PelbeRex
 				}
 			}
 
-            rnd = UnityEngine.Random.Range(1, 100);
      		// This draw overwrites the class field rnd, which callers such as Atacantes also read.
      		rnd = Random.Range (0, 100);
 
@@ -977,9 +976,7 @@ namespace PelbeRex
 		{
 			rnd = Random.Range (0, 100);
 
-			int passe = 0;
-
-			passe = jogoAtual.TimeCasa.AtualizaPasse (jogador);
+			int passe = jogoAtual.TimeCasa.AtualizaPasse (jogador);
 
 			//Jogadores fora do padrão <estrelas>
 
@@ -2078,7 +2075,6 @@ namespace PelbeRex
 
 		private void JogoDoJogador ()
 		{
-				GameObject Jogo1 = GameObject.Find ("Jogo-1");
 				Image IFora = GameObject.Find("IFV").GetComponentInChildren<Image>();
 				Image ICasa = GameObject.Find("IFC").GetComponentInChildren<Image>();
 				Text nomeFora = GameObject.Find("TNF").GetComponentInChildren<Text>();
