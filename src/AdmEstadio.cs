@@ -18,7 +18,7 @@ public class AdmEstadio : MonoBehaviour{
 	AdmGeral atual;
 	public Button btExpandir, btModernizar, btCobertura, btConstruir45, btConstruir65, btConstruir90, btConstruir, btComprar;
 	string[] menuMudarNome;
-	int precoAtualizacao, valorModernizacao, valorCobertura, precoestadio;
+	int precoAtualizacao, valorModernizacao, valorCobertura, precoEstadio;
 	// Use this for initialization
 	void Start () {
 		atual=GameObject.FindGameObjectWithTag("Administrador").GetComponent<AdmGeral>();
@@ -63,9 +63,9 @@ public class AdmEstadio : MonoBehaviour{
 		// With a capacity of 40,000 the purchase price is 160,000,000, or 320,000,000 if the
 		// stadium is modern. At 8,000 per seat the int stays in range only up to a capacity of
 		// 268,435.
-		precoestadio=atual.Minhaequipe.estadio.capacidade*4000;
+		precoEstadio=atual.Minhaequipe.estadio.capacidade*4000;
 		if(atual.Minhaequipe.estadio.moderno){
-			precoestadio=precoestadio*2;
+			precoEstadio=precoEstadio*2;
 		}
 		// This must run after the three prices above are set, because the button labels show them.
 		ResetarBts();
@@ -215,9 +215,9 @@ public class AdmEstadio : MonoBehaviour{
 	public void ComprarEstadio(){
 		// The balance must be strictly greater than the price here; an exact balance is not
 		// enough, unlike the other purchases.
-		if(!atual.Minhaequipe.estadio.dono && atual.Minhaequipe.saldoDisponivel>precoestadio){
+		if(!atual.Minhaequipe.estadio.dono && atual.Minhaequipe.saldoDisponivel>precoEstadio){
 			atual.Minhaequipe.estadio.dono=true;
-			atual.Minhaequipe.saldoDisponivel-=precoestadio;
+			atual.Minhaequipe.saldoDisponivel-=precoEstadio;
 			nomeEstadio.text=nomeEstadio.text.Replace("(Não pertence ao Clube)","");
 			saldoDisponivel.text=atual.Minhaequipe.saldoDisponivel.ToString("c");
 			NPBinding.UI.ShowAlertDialogWithSingleButton("Alerta!", "Estádio adquiriro com sucesso","Entendi", (_buttonPressed)=>{
@@ -309,7 +309,7 @@ public class AdmEstadio : MonoBehaviour{
 			}else{
 				btCobertura.GetComponentInChildren<Text>().text="Construir Cobertura \n (COBERTO)";
 			}
-			btComprar.GetComponentInChildren<Text>().text="Comprar Estádio Atual \n ("+precoestadio.ToString("c")+")";
+			btComprar.GetComponentInChildren<Text>().text="Comprar Estádio Atual \n ("+precoEstadio.ToString("c")+")";
 		}
 	}
 }

@@ -26,7 +26,7 @@ public class DefinirTime : MonoBehaviour {
     {
         admGeral = GameObject.FindGameObjectWithTag("Administrador").GetComponent<PelbeRex.AdmGeral>();
         int count = 0;
-        foreach (var item in admGeral.Minhaequipe.Jogadores)
+        foreach (var jogador in admGeral.Minhaequipe.Jogadores)
         {
             string rotulo = string.Empty;
             // Every player clones titulares[0]. The other titulares entries are used only in touch
@@ -35,29 +35,29 @@ public class DefinirTime : MonoBehaviour {
             ficha.GetComponentInChildren<Image>().color = admGeral.Minhaequipe.CorTexto;
             ficha.GetComponentInChildren<Text>().color = admGeral.Minhaequipe.CorFundo;
             ficha.GetComponentInChildren<Outline>().effectColor = admGeral.Minhaequipe.CorTexto;
-            if (item.posicao == PelbeRex.Jogador.Posicao.Goleiro)
+            if (jogador.posicao == PelbeRex.Jogador.Posicao.Goleiro)
             {
                 rotulo = "(G) ";
                 // The goalkeeper's image uses the background colour instead of the text colour.
                 ficha.GetComponentInChildren<Image>().color = admGeral.Minhaequipe.CorFundo;
             }
-            else if (item.posicao == PelbeRex.Jogador.Posicao.Zagueiro)
+            else if (jogador.posicao == PelbeRex.Jogador.Posicao.Zagueiro)
             {
                 rotulo = "(Z) ";
             }
-            else if (item.posicao == PelbeRex.Jogador.Posicao.Lateral)
+            else if (jogador.posicao == PelbeRex.Jogador.Posicao.Lateral)
             {
                 rotulo = "(L) ";
             }
-            else if (item.posicao == PelbeRex.Jogador.Posicao.Meia)
+            else if (jogador.posicao == PelbeRex.Jogador.Posicao.Meia)
             {
                 rotulo = "(M) ";
             }
-            else if (item.posicao == PelbeRex.Jogador.Posicao.Atacante)
+            else if (jogador.posicao == PelbeRex.Jogador.Posicao.Atacante)
             {
                 rotulo = "(A) ";
             }
-            rotulo += item.Nome + " " + item.Forca;
+            rotulo += jogador.Nome + " " + jogador.Forca;
             // Only the first 31 players get a target frame. Positioning below still reads
             // framesElenco[count] for every player, so framesElenco needs one entry per player.
             if (count < 31)
@@ -105,18 +105,18 @@ public class DefinirTime : MonoBehaviour {
                 distance = Mathf.Abs(touchRay.point.y - transform.position.y);
                 dragging = true;
                 // All frames are reset to white first, so at most one shows red.
-                foreach (var item2 in framesTitulares)
+                foreach (var frame in framesTitulares)
                 {
-                    item2.GetComponentInChildren<Image>().color = Color.white;
+                    frame.GetComponentInChildren<Image>().color = Color.white;
                 }
-                foreach (var item2 in framesTitulares)
+                foreach (var frame in framesTitulares)
                 {
-                    Vector2 posicaoFrame = item2.transform.position;
+                    Vector2 posicaoFrame = frame.transform.position;
                     // The first frame within 45 units of the touch becomes frameAlvo.
                     if (Mathf.Abs(Vector2.Distance(posicaoFrame, pos)) < 45)
                     {
-                        item2.GetComponentInChildren<Image>().color = Color.red;
-                        frameAlvo = item2;
+                        frame.GetComponentInChildren<Image>().color = Color.red;
+                        frameAlvo = frame;
                         break;
                     }
                 }

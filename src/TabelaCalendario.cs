@@ -34,7 +34,7 @@ public class TabelaCalendario : MonoBehaviour
         ddCamps.options.Add(new Dropdown.OptionData(admgeral.CopaContinental.Nome));
         ddCamps.options.Add(new Dropdown.OptionData(admgeral.CopaMundial.Nome));
 
-        Desativartudo();
+        DesativarTudo();
         tabelaBR.SetActive(true);
 
         // Adding options does not refresh the shown caption. The caption is set by hand because
@@ -50,7 +50,7 @@ public class TabelaCalendario : MonoBehaviour
     /// Hides the four panels of this screen. Each branch calls this before showing its own
     /// panel, so only one table is visible.
     /// </summary>
-    void Desativartudo()
+    void DesativarTudo()
     {
         tabelaBR.SetActive(false);
         tabelaCBD.SetActive(false);
@@ -68,7 +68,7 @@ public class TabelaCalendario : MonoBehaviour
         {
             // GameObject.Find only returns active objects. The right panel must be switched on
             // before any of the Find calls below, or they all come back null.
-            Desativartudo();
+            DesativarTudo();
             tabelaBR.SetActive(true);
             // Starts from the first division and switches only when the caption matches the second
             // or third name.
@@ -137,19 +137,19 @@ public class TabelaCalendario : MonoBehaviour
         }
         else if (ddCamps.captionText.text == admgeral.CopaContinental.Nome)
         {
-            Desativartudo();
+            DesativarTudo();
             tabelaLibertadores.SetActive(true);
             // Rodada controls which knockout stages are drawn. Slots for stages not yet reached
             // keep whatever the scene already holds.
-            int r = admgeral.CopaContinental.Rodada;
-            if (r <= 6)
+            int rodada = admgeral.CopaContinental.Rodada;
+            if (rodada <= 6)
             {
                 admgeral.CopaContinental.grupos[0].AtualizarTabelaLibertadoresGrupo();
                 admgeral.CopaContinental.grupos[1].AtualizarTabelaLibertadoresGrupo();
                 admgeral.CopaContinental.grupos[2].AtualizarTabelaLibertadoresGrupo();
                 admgeral.CopaContinental.grupos[3].AtualizarTabelaLibertadoresGrupo();
             }
-            if (r >= 6)
+            if (rodada >= 6)
             {
                 admgeral.CopaContinental.quartas[0].AtualizarTabelaLibertadoresQuartas();
                 admgeral.CopaContinental.quartas[1].AtualizarTabelaLibertadoresQuartas();
@@ -173,7 +173,7 @@ public class TabelaCalendario : MonoBehaviour
                     go.GetComponentInChildren<Text>().color = admgeral.CopaContinental.quartas[i].Times[1].CorTexto;
                 }
             }
-            if (r >= 8)
+            if (rodada >= 8)
             {
                 admgeral.CopaContinental.semifinais[0].AtualizarTabelaLibertadoresSemi();
                 admgeral.CopaContinental.semifinais[1].AtualizarTabelaLibertadoresSemi();
@@ -190,7 +190,7 @@ public class TabelaCalendario : MonoBehaviour
                     go.GetComponentInChildren<Text>().color = admgeral.CopaContinental.semifinais[i].Times[1].CorTexto;
                 }
             }
-            if (r >= 10)
+            if (rodada >= 10)
             {
                 admgeral.CopaContinental.finais[0].AtualizarTabelaLibertadoresFinal();
 
@@ -216,7 +216,7 @@ public class TabelaCalendario : MonoBehaviour
                     go.GetComponentInChildren<Text>().color = admgeral.CopaContinental.finais[i + 1].Times[1].CorTexto;
                 }
             }
-            if (r >= 12)
+            if (rodada >= 12)
             {
                 // Campeao, ViceCampeao and Terceiro come from fixed positions: Times[0] and
                 // Times[1] of finais[0], and Times[0] of finais[1]. The podium is only right if
@@ -290,9 +290,9 @@ public class TabelaCalendario : MonoBehaviour
         }
         else if (ddCamps.captionText.text == admgeral.Taça.Nome)
         {
-            Desativartudo();
+            DesativarTudo();
             tabelaCBD.SetActive(true);
-            int r = admgeral.Taça.Rodada;
+            int rodada = admgeral.Taça.Rodada;
 
             // The first round has 32 ties across 64 slots. Tie i fills "32avos(1+2i)" and
             // "32avos(2+2i)". For example, tie 5 fills "32avos11" and "32avos12". The range is
@@ -335,7 +335,7 @@ public class TabelaCalendario : MonoBehaviour
                 go.GetComponentInChildren<Text>().text = eqB.Nome;
                 go.GetComponentInChildren<Text>().color = eqB.CorTexto;
             }
-            if (r >= 2)
+            if (rodada >= 2)
             {
                 // Round of 32 pairs come from avos16[0..15], read only once Rodada reaches 2. Each
                 // later stage opens two rounds later: 4, 6, 8, 10, 12.
@@ -376,7 +376,7 @@ public class TabelaCalendario : MonoBehaviour
                     go.GetComponentInChildren<Text>().color = eqB.CorTexto;
                 }
             }
-            if (r >= 4)
+            if (rodada >= 4)
             {
                 for (int i = 0; i <= 3; i++)
                 {
@@ -417,7 +417,7 @@ public class TabelaCalendario : MonoBehaviour
                     go.GetComponentInChildren<Text>().color = eqB.CorTexto;
                 }
             }
-            if (r >= 6)
+            if (rodada >= 6)
             {
                 for (int i = 0; i <= 1; i++)
                 {
@@ -456,7 +456,7 @@ public class TabelaCalendario : MonoBehaviour
                     go.GetComponentInChildren<Text>().color = eqB.CorTexto;
                 }
             }
-            if (r >= 8)
+            if (rodada >= 8)
             {
                 for (int i = 0; i <= 0; i++)
                 {
@@ -498,9 +498,9 @@ public class TabelaCalendario : MonoBehaviour
                     go.GetComponentInChildren<Text>().color = eqB.CorTexto;
                 }
 
-                // The later checks sit inside the r >= 8 block, so the final and podium are only
+                // The later checks sit inside the rodada >= 8 block, so the final and podium are only
                 // drawn once the semi-finals are too.
-                if (r >= 10)
+                if (rodada >= 10)
                 {
                     for (int i = 0; i <= 0; i++)
                     {
@@ -535,7 +535,7 @@ public class TabelaCalendario : MonoBehaviour
                         go.GetComponentInChildren<Text>().color = admgeral.Taça.finais[i + 1].Times[1].CorTexto;
                     }
                 }
-                if (r >= 12)
+                if (rodada >= 12)
                 {
                     for (int i = 0; i <= 0; i++)
                     {
@@ -571,7 +571,7 @@ public class TabelaCalendario : MonoBehaviour
         else if (ddCamps.captionText.text == admgeral.CopaMundial.Nome)
         {
             // The world cup is not played, so its panel has nothing to fill.
-            Desativartudo();
+            DesativarTudo();
             tabelaMundial.SetActive(true);
         }
     }

@@ -24,7 +24,7 @@ namespace PelbeRex
         private AdmGeral atual;
         public List<GameObject> objs;
         private Equipe equipeAtual;
-        private string nomedoTime;
+        private string nomeDoTime;
         /// <summary>
         /// Row picked with a SetJogadorN button; -1, as when the screen opens, after a buy or after
         /// another club is picked, means no player is picked and makes Comprar and
@@ -58,7 +58,7 @@ namespace PelbeRex
 
             // Club shown before any dropdown choice. It must equal a NomeCurto exactly, or
             // equipeAtual stays null on the first refresh.
-            nomedoTime = "AMÉRICA-MG";
+            nomeDoTime = "AMÉRICA-MG";
 
             numero = -1;
             AtualizaLista();
@@ -81,7 +81,7 @@ namespace PelbeRex
             // If no club matches, equipeAtual keeps the previously shown club.
             foreach (var item in atual.equipes)
             {
-                if (nomedoTime == item.NomeCurto)
+                if (nomeDoTime == item.NomeCurto)
                 {
                     equipeAtual = item;
                     break;
@@ -208,7 +208,7 @@ namespace PelbeRex
         /// </summary>
         public void NomeDoTime()
         {
-            nomedoTime = ddTimes.captionText.text;
+            nomeDoTime = ddTimes.captionText.text;
             numero = -1;
             AtualizaLista();
         }

@@ -39,7 +39,7 @@ namespace PelbeRex {
 
         void Start() {
             treinador.text = admGeral.Treinado.Nome;
-            atualizatela();
+            AtualizaTela();
         }
 
         void Update() {
@@ -111,7 +111,7 @@ namespace PelbeRex {
                 serieB.SetTrigger("SerieBOn");
                 atual = 1;
             }
-            atualizatela();
+            AtualizaTela();
         }
 
         /// <summary>
@@ -127,10 +127,10 @@ namespace PelbeRex {
                 serieB.SetTrigger("SerieBOnE");
                 atual = 1;
             }
-            atualizatela();
+            AtualizaTela();
         }
 
-        private void atualizatela() {
+        private void AtualizaTela() {
             if (atual == 0) {
                 campeonato.text = admGeral.LigaDivi1.Nome;
                 pDireita.SetActive(false);

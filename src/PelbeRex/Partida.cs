@@ -796,14 +796,14 @@ namespace PelbeRex
 				
 			}else if(acao <= 100){//Passe do MEIO em diante
 				
-				// paraOndevai picks the pass direction inside the MeioCampo helpers. The tackle
+				// paraOndeVai picks the pass direction inside the MeioCampo helpers. The tackle
 				// check that follows runs even when the pass itself failed, so possession can flip
 				// twice in one action.
-				int paraOndevai = Random.Range (1, 100);
+				int paraOndeVai = Random.Range (1, 100);
 				
 				if(jogoAtual.PosBola == 8 || jogoAtual.PosBola == 2)
 				{
-					MeioCampo8 (jogador, paraOndevai, casa);
+					MeioCampo8 (jogador, paraOndeVai, casa);
 					rnd = Random.Range(0,100);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
@@ -813,7 +813,7 @@ namespace PelbeRex
 				}
 				else if(jogoAtual.PosBola == 7 || jogoAtual.PosBola == 3)
 				{
-					MeioCampo7_6 (jogador, paraOndevai, casa);
+					MeioCampo7_6 (jogador, paraOndeVai, casa);
 					rnd = Random.Range(0,100);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
@@ -823,7 +823,7 @@ namespace PelbeRex
 				}
 				else if(jogoAtual.PosBola == 6 || jogoAtual.PosBola == 4)
 				{
-					MeioCampo7_6 (jogador, paraOndevai, casa);
+					MeioCampo7_6 (jogador, paraOndeVai, casa);
 					rnd = Random.Range(0,100);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
@@ -833,7 +833,7 @@ namespace PelbeRex
 				}
 				else if(jogoAtual.PosBola == 5 || jogoAtual.PosBola == 5)
 				{
-					MeioCampo5 (jogador, paraOndevai, casa);
+					MeioCampo5 (jogador, paraOndeVai, casa);
 					rnd = Random.Range(0,100);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
@@ -893,10 +893,10 @@ namespace PelbeRex
 				}
 				
 			}else if(acao <= 25){ //PASSE
-				int paraOndevai = Random.Range (1, 100);
+				int paraOndeVai = Random.Range (1, 100);
 				if(jogoAtual.PosBola == 9 || jogoAtual.PosBola == 1)
 				{	
-					Atacante9 (jogador, paraOndevai, casa);
+					Atacante9 (jogador, paraOndeVai, casa);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
 						EscreverTexto (jogoAtual.Tempo.ToString() + "' " + jogador.Nome + " foi desarmado ", casa);
@@ -905,7 +905,7 @@ namespace PelbeRex
 
 				}else if(jogoAtual.PosBola == 10 || jogoAtual.PosBola == 0)
 				{
-					Atacante10 (jogador, paraOndevai, casa);
+					Atacante10 (jogador, paraOndeVai, casa);
 					if(rnd <= jogoAtual.TimeFora.AtualizaDesarme(jogModificado))
 					{
 						EscreverTexto (jogoAtual.Tempo.ToString() + "' " + jogador.Nome + " foi desarmado ", casa);
@@ -1006,13 +1006,13 @@ namespace PelbeRex
 		}
 
 		/// <summary>
-		/// Pass from the left wing. paraOndevai 1..10 goes back to zone 7 or 3, 11..35 goes to the
+		/// Pass from the left wing. paraOndeVai 1..10 goes back to zone 7 or 3, 11..35 goes to the
 		/// central zone 8 or 2, and 36..99 crosses to the other wing. On a failed pass the ball
 		/// still reaches the target zone but possession flips.
 		/// </summary>
-		private void Atacante9 (Jogador jogador, int paraOndevai, bool casa)
+		private void Atacante9 (Jogador jogador, int paraOndeVai, bool casa)
 		{
-			if(paraOndevai <= 10)
+			if(paraOndeVai <= 10)
 			{
 				if(Passe(jogador, true))
 				{
@@ -1039,7 +1039,7 @@ namespace PelbeRex
 						EscreverTexto (jogoAtual.Tempo.ToString() + "' " + jogador.Nome + " errou o passe ", casa);
 					}
 				}				
-			}else if(paraOndevai <= 35){
+			}else if(paraOndeVai <= 35){
 				if(Passe(jogador, true))
 				{
 					if(casa)
@@ -1058,7 +1058,7 @@ namespace PelbeRex
 						jogoAtual.Posse = !jogoAtual.Posse;
 					}
 				}
-			}else if(paraOndevai <= 100){
+			}else if(paraOndeVai <= 100){
 				if(Passe(jogador, true))
 				{
 					if(casa)
@@ -1093,9 +1093,9 @@ namespace PelbeRex
 		/// Right-wing mirror with different bands: 1..10 goes to 7 or 3, 11..25 goes to 8 or 2, and
 		/// 26..99 goes across to the left wing 9 or 1.
 		/// </summary>
-		private void Atacante10 (Jogador jogador, int paraOndevai, bool casa)
+		private void Atacante10 (Jogador jogador, int paraOndeVai, bool casa)
 		{
-			if(paraOndevai <= 10)
+			if(paraOndeVai <= 10)
 			{
 				if(Passe(jogador, true))
 				{
@@ -1119,7 +1119,7 @@ namespace PelbeRex
 
 					}
 				}				
-			}else if(paraOndevai <= 25){
+			}else if(paraOndeVai <= 25){
 				if(Passe(jogador, true))
 				{
 					if(casa)
@@ -1142,7 +1142,7 @@ namespace PelbeRex
 
 					}
 				}
-			}else if(paraOndevai <= 100){
+			}else if(paraOndeVai <= 100){
 				if(Passe(jogador, true))
 				{
 					if(casa)
@@ -1169,15 +1169,15 @@ namespace PelbeRex
 		}
 
 		/// <summary>
-		/// Pass from zone 8 or 2. rnd is 1..3 for a short pass (paraOndevai &lt;= 20) and is then
+		/// Pass from zone 8 or 2. rnd is 1..3 for a short pass (paraOndeVai &lt;= 20) and is then
 		/// redrawn as 1..2 for a forward pass to a wing.
 		/// </summary>
-		private void MeioCampo8 (Jogador jogador, int paraOndevai, bool casa)
+		private void MeioCampo8 (Jogador jogador, int paraOndeVai, bool casa)
 		{
 			// int Random.Range excludes its upper bound, so this is 1, 2 or 3.
 			int rnd = Random.Range(1,4);
 
-			if(paraOndevai <= 20)
+			if(paraOndeVai <= 20)
 			{
 				if(Passe(jogador, true))
 				{
@@ -1239,7 +1239,7 @@ namespace PelbeRex
 						jogoAtual.Posse = !jogoAtual.Posse;
 					}
 				}
-			}else if(paraOndevai <= 100){
+			}else if(paraOndeVai <= 100){
 				// Redrawn as 1 or 2, choosing the left or right wing.
 				rnd = Random.Range(1,3);
 				if(Passe(jogador, true))
@@ -1297,10 +1297,10 @@ namespace PelbeRex
 		/// Pass from the side midfield zones. rnd is 1..5 here, but the failed-pass branch only
 		/// maps 1..3. On 4 or 5 the ball stays in place and only possession flips.
 		/// </summary>
-		private void MeioCampo7_6 (Jogador jogador, int paraOndevai, bool casa)
+		private void MeioCampo7_6 (Jogador jogador, int paraOndeVai, bool casa)
 		{
 			int rnd = Random.Range(1,6);
-			if(paraOndevai <= 20)
+			if(paraOndeVai <= 20)
 			{
 				if(Passe(jogador, true))
 				{
@@ -1407,7 +1407,7 @@ namespace PelbeRex
 						jogoAtual.Posse = !jogoAtual.Posse;
 					}
 				}
-			}else if(paraOndevai <= 100){
+			}else if(paraOndeVai <= 100){
 				rnd = Random.Range(1,3);
 				if(Passe(jogador, true))
 				{
@@ -1463,11 +1463,11 @@ namespace PelbeRex
 		/// <summary>
 		/// Pass from the centre zone 5. It uses the same 1..3 then 1..2 draws as MeioCampo8.
 		/// </summary>
-		private void MeioCampo5 (Jogador jogador, int paraOndevai, bool casa)
+		private void MeioCampo5 (Jogador jogador, int paraOndeVai, bool casa)
 		{
 			int rnd = Random.Range(1,4);
 			
-			if(paraOndevai <= 20)
+			if(paraOndeVai <= 20)
 			{
 				if(Passe(jogador, true))
 				{
@@ -1535,7 +1535,7 @@ namespace PelbeRex
 					jogoAtual.Posse = !jogoAtual.Posse;
 					}
 				}
-			}else if(paraOndevai <= 100){
+			}else if(paraOndeVai <= 100){
 				rnd = Random.Range(1,3);
 				if(Passe(jogador, true))
 				{
