@@ -41,12 +41,12 @@ namespace PelbeRex
 		/// The list is kept by reference, so later sorts also reorder the caller's list. A scene
 		/// object tagged "Administrador" carrying AdmGeral must exist.
 		/// </summary>
-		public Campeonato(int id, string nome, Campeonatos tipo, int times, List<Equipe> equipes)
+		public Campeonato(int id, string nome, Campeonatos tipo, int quantidadeTimes, List<Equipe> equipes)
 		{
 			this.id = id;
 			this.nome = nome;
 			campeonatoAtual = tipo;
-			quantidadeTimes = times;
+			this.quantidadeTimes = quantidadeTimes;
 			this.times = equipes;
 			admgeral = GameObject.FindGameObjectWithTag ("Administrador").GetComponent<AdmGeral> ();
 
@@ -435,24 +435,24 @@ namespace PelbeRex
 				{
 					if (finais [0].times [0] == admgeral.Minhaequipe) {
 
-						VoxelBusters.NativePlugins.UI.AlertDialogCompletion a = delegate(string _buttonPressed) {
+						VoxelBusters.NativePlugins.UI.AlertDialogCompletion aoFechar = delegate(string _buttonPressed) {
 
 							Debug.Log("Alert dialog closed");
 							Debug.Log ("ButtonPressed="+_buttonPressed);
 						};
 
 
-					    NPBinding.UI.ShowAlertDialogWithSingleButton(admgeral.Taça.nome, "Parabens! Você foi o vendedor dessa edição da Taça. Você acaba de receber $15.000.000,00 e uma vaga na Copa Continental", "OK", a);
+					    NPBinding.UI.ShowAlertDialogWithSingleButton(admgeral.Taça.nome, "Parabens! Você foi o vendedor dessa edição da Taça. Você acaba de receber $15.000.000,00 e uma vaga na Copa Continental", "OK", aoFechar);
 				    }
 
 			    	else{
-						VoxelBusters.NativePlugins.UI.AlertDialogCompletion b = delegate(string _buttonPressed) {
+						VoxelBusters.NativePlugins.UI.AlertDialogCompletion aoFechar = delegate(string _buttonPressed) {
 						
 							Debug.Log("Alert dialog closed");
 							Debug.Log ("ButtonPressed="+_buttonPressed);
 						};
 
-						NPBinding.UI.ShowAlertDialogWithSingleButton(admgeral.Taça.nome, "Parabens! Você terminou em segundo essa edição da Taça. Você acaba de receber $10.000.000,00", "OK", b);
+						NPBinding.UI.ShowAlertDialogWithSingleButton(admgeral.Taça.nome, "Parabens! Você terminou em segundo essa edição da Taça. Você acaba de receber $10.000.000,00", "OK", aoFechar);
 			    	}
 				}
 		    }

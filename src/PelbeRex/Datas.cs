@@ -5,7 +5,7 @@ using System;
 namespace PelbeRex
 {
     /// <summary>
-    /// Serializable because GameInfo's calendario array is binary-saved with it.
+    /// Serializable because GameInfo's datasCalendario array is binary-saved with it.
     /// </summary>
     [Serializable]
     public class Datas

@@ -16,11 +16,11 @@ namespace PelbeRex
         public string anoNascimento;
 
 
-        public Treinador (string nome, string nacionalidade, string ano)
+        public Treinador (string nome, string nacionalidade, string anoNascimento)
         {
             this.nome=nome;
             this.nacionalidade=nacionalidade;
-            anoNascimento=ano;
+            this.anoNascimento=anoNascimento;
         }
 
         public string Nome
