@@ -155,9 +155,8 @@ namespace PelbeRex
             {
                 nomeTreinador2.text = atual.Treinado.Nome;
             }
-            // Position 65 wraps the calendar index back to 0, so datasCalendario must hold at
-            // least 66 entries for the index read further down.
-            if (atual.gameInfo.dataPos == 65)
+            // Past the last date the calendar index wraps back to 0 and the next season starts.
+            if (atual.gameInfo.dataPos == atual.gameInfo.datasCalendario.Length)
             {
                 atual.gameInfo.dataPos = 0;
                 atual.NovaTemporada();
