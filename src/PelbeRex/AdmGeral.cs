@@ -933,11 +933,11 @@ namespace PelbeRex
 									{
 									
 										j.Nome += "*";
-										j.estrela = 1;
+										j.estrela = (int)Jogador.JogadorEstrela.Muralha;
 									}
 									else
 									{
-										j.estrela = 12;
+										j.estrela = (int)Jogador.JogadorEstrela.Artilheiro;
 									}
 
 									equipe.Jogadores.Add(new Jogador(j));

@@ -1114,8 +1114,8 @@ namespace PelbeRex
             salarioJogador.text = minhaEquipe.Jogadores[indice].Salario.ToString("C");
             preçoJogador.text = minhaEquipe.Jogadores[indice].preco.ToString("C");
             forçaJogador.text = minhaEquipe.Jogadores[indice].Forca.ToString();
-            // estrela 0 is shown as "Nenhuma"; any other value is shown as its number.
-            if (minhaEquipe.Jogadores[indice].estrela == 0)
+            // Nada is shown as "Nenhuma"; any other value is shown as its number.
+            if (minhaEquipe.Jogadores[indice].estrela == (int)Jogador.JogadorEstrela.Nada)
             {
                 habilidadesJogador.text = "Nenhuma";
             }

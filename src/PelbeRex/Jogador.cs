@@ -10,7 +10,7 @@ namespace PelbeRex
 		/// position.
 		/// </summary>
 		public enum JogadorStatus {JogoLimpo = 2, Conservador = 1, Normal = 0, Fraco = 3, Estressado = 4};
-		public enum JogadoreEstrela {Nada = 0, Muralha = 1, Raça = 2, Cabeceio = 3, Corredor = 4, Passe = 5, Dominio = 6, Craque = 7, Habilidoso = 8, Incansável = 9, Drible = 10, BolaParada = 11, Artilheiro = 12};
+		public enum JogadorEstrela {Nada = 0, Muralha = 1, Raça = 2, Cabeceio = 3, Corredor = 4, Passe = 5, Dominio = 6, Craque = 7, Habilidoso = 8, Incansável = 9, Drible = 10, BolaParada = 11, Artilheiro = 12};
 		private const double cAltura1 = -250; 
 		private const double cAltura2 = -204.5; 
 		private const double cAltura3 = -159; 

@@ -596,8 +596,8 @@ namespace PelbeRex
 
         /// <summary>
         /// Shot on target test. rnd is 0..99 and the shot succeeds when rnd &lt;= chute, so chute
-        /// works as a percentage. Star 12 adds a fifth and star 7 a seventh, using integer
-        /// division. Example: chute 50 becomes 60 for star 12 and 57 for star 7.
+        /// works as a percentage. Artilheiro adds a fifth and Craque a seventh, using integer
+        /// division. Example: chute 50 becomes 60 for an Artilheiro and 57 for a Craque.
         /// </summary>
         bool Chutar (Jogador jogador, bool casa)
         {
@@ -613,10 +613,10 @@ namespace PelbeRex
 
 			//Jogadores fora do padrão <estrelas>
 		
-			if(jogador.estrela == 12)
+			if(jogador.estrela == (int)Jogador.JogadorEstrela.Artilheiro)
 			{
 				chute += chute/5;
-			}else if(jogador.estrela == 7)
+			}else if(jogador.estrela == (int)Jogador.JogadorEstrela.Craque)
 			{
 				chute += chute/7;
 			}		
@@ -630,7 +630,7 @@ namespace PelbeRex
 
 		/// <summary>
 		/// Returns 0 for a goal and 1 for a save. A goal happens when rnd (0..99) &gt;= defesa, so
-		/// defesa 70 saves 70 in 100 shots. A goalkeeper with star 1 gets +25% by integer division,
+		/// defesa 70 saves 70 in 100 shots. A Muralha goalkeeper gets +25% by integer division,
 		/// so 60 becomes 75. Titulares[0] is taken as the goalkeeper.
 		/// </summary>
 		int JogadorGoleiro (bool casa)
@@ -642,7 +642,7 @@ namespace PelbeRex
 
 				//Jogadores fora do padrão <estrelas>
 
-				if(jogoAtual.TimeCasa.Titulares[0].estrela == 1)
+				if(jogoAtual.TimeCasa.Titulares[0].estrela == (int)Jogador.JogadorEstrela.Muralha)
 				{
 					defesa += defesa/4;
 				}
@@ -650,7 +650,7 @@ namespace PelbeRex
 			}else{
 				defesa = jogoAtual.TimeFora.AtualizaGoleiro(jogoAtual.TimeFora.Titulares[0]);
 
-				if(jogoAtual.TimeFora.Titulares[0].estrela == 1)
+				if(jogoAtual.TimeFora.Titulares[0].estrela == (int)Jogador.JogadorEstrela.Muralha)
 				{
 					defesa += defesa/4;
 				}
@@ -969,7 +969,7 @@ namespace PelbeRex
 
 		/// <summary>
 		/// Pass success uses rnd 0..99 &lt;= passe. The star and Meia bonuses stack and each is
-		/// taken from the already-raised value. Example: 50 with star 12 becomes 60, and a Meia
+		/// taken from the already-raised value. Example: 50 for an Artilheiro becomes 60, and a Meia
 		/// then raises it to 72.
 		/// </summary>
 		private bool Passe (Jogador jogador, bool casa)
@@ -980,15 +980,15 @@ namespace PelbeRex
 
 			//Jogadores fora do padrão <estrelas>
 
-			if(jogador.estrela == 12)
+			if(jogador.estrela == (int)Jogador.JogadorEstrela.Artilheiro)
 			{
 				passe += passe/5;
 			}
-			if(jogador.estrela == 8)
+			if(jogador.estrela == (int)Jogador.JogadorEstrela.Habilidoso)
 			{
 				passe += passe/6;
 			}
-			if(jogador.estrela == 7)
+			if(jogador.estrela == (int)Jogador.JogadorEstrela.Craque)
 			{
 				passe += passe/7;
 			}
