@@ -50,8 +50,6 @@ namespace PelbeRex {
                 Touch touch = Input.touches[0];
                 Vector2 touchPos = touch.position;
 
-                RaycastHit2D hit = Physics2D.Raycast(touchPos, -Vector2.up);
-
                 foreach(GameObject tog in togs) {
                     tog.transform.localScale = new Vector3(1f, 1f, 1f);
 
