@@ -279,7 +279,7 @@ namespace PelbeRex
         /// Builds an empty squad. The player list starts with room for 23 entries, but that is only
         /// a starting capacity and not a limit.
         /// </summary>
-        public Equipe(int id, string nome, string nomeCurto, string nomeLongo, int forc, Color corFundo, Color corTexto)
+        public Equipe(int id, string nome, string nomeCurto, string nomeLongo, int forca, Color corFundo, Color corTexto)
         {
             this.id = id;
 
@@ -304,7 +304,7 @@ namespace PelbeRex
             for (cor2 = 0; cor2 <= 10 && CorTexto != corTexto; cor2++) { }
             this.corFundo = cor1;
             this.corTexto = cor2;
-            this.forca = forc;
+            this.forca = forca;
         }
 
         /// <summary>

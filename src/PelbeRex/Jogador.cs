@@ -152,14 +152,14 @@ namespace PelbeRex
 
 
 
-		public Jogador (string nome, Jogador.Posicao pos, int forc, Jogador.Titularidade titu) {
+		public Jogador (string nome, Jogador.Posicao posicao, int forca, Jogador.Titularidade titularAtual) {
 
 			this.nome = nome;
-			this.posicao = pos;
-			// Each step below titular costs 2 strength: forc 80 as reserva gives 78, and upAlvo
+			this.posicao = posicao;
+			// Each step below titular costs 2 strength: forca 80 as reserva gives 78, and upAlvo
 			// 39.
-			this.forca = forc - (int) titu * 2 + 2;
-			this.titularAtual = titu;
+			this.forca = forca - (int) titularAtual * 2 + 2;
+			this.titularAtual = titularAtual;
 			this.upAlvo = (this.forca)/2;
 			this.upAtual = 0;
 
@@ -168,23 +168,23 @@ namespace PelbeRex
 		/// <summary>
 		/// Only name, position, strength, rank and salary are copied.
 		/// </summary>
-		public Jogador (Jogador joga) {
-			this.nome = joga.nome;
-			this.posicao = joga.posicao;
-			this.forca = joga.forca;
-			this.titularAtual = joga.titularAtual;
-			this.salario = joga.salario;
+		public Jogador (Jogador jogador) {
+			this.nome = jogador.nome;
+			this.posicao = jogador.posicao;
+			this.forca = jogador.forca;
+			this.titularAtual = jogador.titularAtual;
+			this.salario = jogador.salario;
 
 		}
 
-		public Jogador(string nome, int pos, int forc, Jogador.Titularidade titu) {
+		public Jogador(string nome, int posicao, int forca, Jogador.Titularidade titularAtual) {
 			this.nome = nome;
-			this.posicao = (Jogador.Posicao) pos;
-			this.forca = forc - (int) titu * 2 + 2;
-			this.titularAtual = titu;
+			this.posicao = (Jogador.Posicao) posicao;
+			this.forca = forca - (int) titularAtual * 2 + 2;
+			this.titularAtual = titularAtual;
 			// Strength 80 as titular gives 80*40*1000*2/1 = 6,400,000. Strength above about 1000
 			// overflows int. upAlvo stays 0 here.
-			this.salario = (this.forca)*(this.forca/2)*1000*2/(int) titu;
+			this.salario = (this.forca)*(this.forca/2)*1000*2/(int) titularAtual;
 
 
 		}
