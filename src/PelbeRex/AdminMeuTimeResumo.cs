@@ -348,61 +348,61 @@ namespace PelbeRex
                 }
             }
         }
-        private void TimeCasa(Calendario cale, Campeonato camp, bool temClassificacao, Campeonatos campeonatoAtual)
+        private void TimeCasa(Calendario jogo, Campeonato camp, bool temClassificacao, Campeonatos campeonatoAtual)
         {
-            proximosJogos[0].GetComponent<ProximoJogo>().nome.text = cale.Time2.Nome;
-            proximosJogos[0].GetComponent<ProximoJogo>().nome.color = cale.Time2.CorTexto;
-            proximosJogos[0].GetComponent<ProximoJogo>().posicao.color = cale.Time2.CorTexto;
-            proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.color = cale.Time2.CorTexto;
-            proximosJogos[0].GetComponent<ProximoJogo>().saldo.color = cale.Time2.CorTexto;
-            proximosJogos[0].GetComponent<ProximoJogo>().vitorias.color = cale.Time2.CorTexto;
-            proximosJogos[0].GetComponent<ProximoJogo>().golsPro.color = cale.Time2.CorTexto;
-            proximosJogos[0].GetComponent<ProximoJogo>().nomeCor.color = cale.Time2.CorFundo;
-            proximosJogos[0].GetComponent<ProximoJogo>().posicaoCor.color = cale.Time2.CorFundo;
-            proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhosCor.color = cale.Time2.CorFundo;
-            proximosJogos[0].GetComponent<ProximoJogo>().saldoCor.color = cale.Time2.CorFundo;
-            proximosJogos[0].GetComponent<ProximoJogo>().vitoriasCor.color = cale.Time2.CorFundo;
-            proximosJogos[0].GetComponent<ProximoJogo>().golsProCor.color = cale.Time2.CorFundo;
+            proximosJogos[0].GetComponent<ProximoJogo>().nome.text = jogo.Time2.Nome;
+            proximosJogos[0].GetComponent<ProximoJogo>().nome.color = jogo.Time2.CorTexto;
+            proximosJogos[0].GetComponent<ProximoJogo>().posicao.color = jogo.Time2.CorTexto;
+            proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.color = jogo.Time2.CorTexto;
+            proximosJogos[0].GetComponent<ProximoJogo>().saldo.color = jogo.Time2.CorTexto;
+            proximosJogos[0].GetComponent<ProximoJogo>().vitorias.color = jogo.Time2.CorTexto;
+            proximosJogos[0].GetComponent<ProximoJogo>().golsPro.color = jogo.Time2.CorTexto;
+            proximosJogos[0].GetComponent<ProximoJogo>().nomeCor.color = jogo.Time2.CorFundo;
+            proximosJogos[0].GetComponent<ProximoJogo>().posicaoCor.color = jogo.Time2.CorFundo;
+            proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhosCor.color = jogo.Time2.CorFundo;
+            proximosJogos[0].GetComponent<ProximoJogo>().saldoCor.color = jogo.Time2.CorFundo;
+            proximosJogos[0].GetComponent<ProximoJogo>().vitoriasCor.color = jogo.Time2.CorFundo;
+            proximosJogos[0].GetComponent<ProximoJogo>().golsProCor.color = jogo.Time2.CorFundo;
             if(temClassificacao)
             {
-              int indicePosicao = camp.Times.IndexOf(cale.Time2);
+              int indicePosicao = camp.Times.IndexOf(jogo.Time2);
               proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = (indicePosicao+1).ToString();
             }
             if(atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Continental)
             {
               if (atual.CopaContinental.Rodada <= 5)
               {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosLibertadoresGrupo.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsLibertadoresGrupo.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasLibertadoresGrupo.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsLibertadoresGrupo.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time2.pontosLibertadoresGrupo.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsLibertadoresGrupo.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasLibertadoresGrupo.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsLibertadoresGrupo.ToString();
                                   
                 }
                 else if (atual.CopaContinental.Rodada <= 7)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsLibertadoresQuartas.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasLibertadoresQuartas.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsLibertadoresQuartas.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsLibertadoresQuartas.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasLibertadoresQuartas.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsLibertadoresQuartas.ToString();
 
                 }
                 else if (atual.CopaContinental.Rodada <= 9)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsLibertadoresSemi.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasLibertadoresSemi.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsLibertadoresSemi.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsLibertadoresSemi.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasLibertadoresSemi.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsLibertadoresSemi.ToString();
 
                 }
                 else if (atual.CopaContinental.Rodada <= 11)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsLibertadoresFinal.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasLibertadoresFinal.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsLibertadoresFinal.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsLibertadoresFinal.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasLibertadoresFinal.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsLibertadoresFinal.ToString();
 
                 }
             }
@@ -410,110 +410,110 @@ namespace PelbeRex
             {
                 if (atual.Taça.Rodada <= 1)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD32.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD32.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD32.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time2.pontosCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsCBD32.ToString();
                 }
                 else if (atual.Taça.Rodada <= 3)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD16.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD16.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD16.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time2.pontosCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsCBD16.ToString();
                 }
                 else if (atual.Taça.Rodada <= 5)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD8.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD8.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD8.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time2.pontosCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsCBD8.ToString();
                 }
                 else if (atual.Taça.Rodada <= 7)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD4.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD4.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD4.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time2.pontosCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsCBD4.ToString();
                 }
                 else if (atual.Taça.Rodada <= 9)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD2.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD2.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD2.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time2.pontosCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsCBD2.ToString();
                 }
                 else if (atual.Taça.Rodada <= 11)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosCBD1.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsCBD1.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasCBD1.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time2.pontosCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsCBD1.ToString();
                 }
             }
             else
             {
-                  proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time2.pontosBrasileirao.ToString();
-                  proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time2.saldoGolsBrasileirao.ToString();
-                  proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time2.vitoriasBrasileirao.ToString();
-                  proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time2.golsBrasileirao.ToString();                                                            
+                  proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time2.pontosBrasileirao.ToString();
+                  proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time2.saldoGolsBrasileirao.ToString();
+                  proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time2.vitoriasBrasileirao.ToString();
+                  proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time2.golsBrasileirao.ToString();                                                            
             }
         }
-        private void TimeFora(Calendario cale, Campeonato camp, bool temClassificacao, Campeonatos campeonatoAtual)
+        private void TimeFora(Calendario jogo, Campeonato camp, bool temClassificacao, Campeonatos campeonatoAtual)
         {
-          proximosJogos[0].GetComponent<ProximoJogo>().nome.text = cale.Time1.Nome;
-          proximosJogos[0].GetComponent<ProximoJogo>().nome.color = cale.Time1.CorTexto;
-          proximosJogos[0].GetComponent<ProximoJogo>().posicao.color = cale.Time1.CorTexto;
-          proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.color = cale.Time1.CorTexto;
-          proximosJogos[0].GetComponent<ProximoJogo>().saldo.color = cale.Time1.CorTexto;
-          proximosJogos[0].GetComponent<ProximoJogo>().vitorias.color = cale.Time1.CorTexto;
-          proximosJogos[0].GetComponent<ProximoJogo>().golsPro.color = cale.Time1.CorTexto;
-          proximosJogos[0].GetComponent<ProximoJogo>().nomeCor.color = cale.Time1.CorFundo;
-          proximosJogos[0].GetComponent<ProximoJogo>().posicaoCor.color = cale.Time1.CorFundo;
-          proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhosCor.color = cale.Time1.CorFundo;
-          proximosJogos[0].GetComponent<ProximoJogo>().saldoCor.color = cale.Time1.CorFundo;
-          proximosJogos[0].GetComponent<ProximoJogo>().vitoriasCor.color = cale.Time1.CorFundo;
-          proximosJogos[0].GetComponent<ProximoJogo>().golsProCor.color = cale.Time1.CorFundo;
+          proximosJogos[0].GetComponent<ProximoJogo>().nome.text = jogo.Time1.Nome;
+          proximosJogos[0].GetComponent<ProximoJogo>().nome.color = jogo.Time1.CorTexto;
+          proximosJogos[0].GetComponent<ProximoJogo>().posicao.color = jogo.Time1.CorTexto;
+          proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.color = jogo.Time1.CorTexto;
+          proximosJogos[0].GetComponent<ProximoJogo>().saldo.color = jogo.Time1.CorTexto;
+          proximosJogos[0].GetComponent<ProximoJogo>().vitorias.color = jogo.Time1.CorTexto;
+          proximosJogos[0].GetComponent<ProximoJogo>().golsPro.color = jogo.Time1.CorTexto;
+          proximosJogos[0].GetComponent<ProximoJogo>().nomeCor.color = jogo.Time1.CorFundo;
+          proximosJogos[0].GetComponent<ProximoJogo>().posicaoCor.color = jogo.Time1.CorFundo;
+          proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhosCor.color = jogo.Time1.CorFundo;
+          proximosJogos[0].GetComponent<ProximoJogo>().saldoCor.color = jogo.Time1.CorFundo;
+          proximosJogos[0].GetComponent<ProximoJogo>().vitoriasCor.color = jogo.Time1.CorFundo;
+          proximosJogos[0].GetComponent<ProximoJogo>().golsProCor.color = jogo.Time1.CorFundo;
           if(temClassificacao)
           {
-              int indicePosicao = camp.Times.IndexOf(cale.Time1);
+              int indicePosicao = camp.Times.IndexOf(jogo.Time1);
               proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = (indicePosicao + 1).ToString();
           }
           if (atual.gameInfo.datasCalendario[atual.gameInfo.dataPos].campeonatoAtual == Campeonatos.Continental)
           {
                 if (atual.CopaContinental.Rodada <= 5)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosLibertadoresGrupo.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsLibertadoresGrupo.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasLibertadoresGrupo.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsLibertadoresGrupo.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time1.pontosLibertadoresGrupo.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsLibertadoresGrupo.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasLibertadoresGrupo.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsLibertadoresGrupo.ToString();
 
                 }
                 else if (atual.CopaContinental.Rodada <= 7)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsLibertadoresQuartas.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasLibertadoresQuartas.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsLibertadoresQuartas.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsLibertadoresQuartas.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasLibertadoresQuartas.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsLibertadoresQuartas.ToString();
 
                 }
                 else if (atual.CopaContinental.Rodada <= 9)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsLibertadoresSemi.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasLibertadoresSemi.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsLibertadoresSemi.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsLibertadoresSemi.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasLibertadoresSemi.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsLibertadoresSemi.ToString();
 
                 }
                 else if (atual.CopaContinental.Rodada <= 11)
                 {
                     proximosJogos[0].GetComponent<ProximoJogo>().posicao.text = "-";
                     proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = "-";
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsLibertadoresFinal.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasLibertadoresFinal.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsLibertadoresFinal.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsLibertadoresFinal.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasLibertadoresFinal.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsLibertadoresFinal.ToString();
 
                 }
             }
@@ -521,53 +521,53 @@ namespace PelbeRex
             {
                 if (atual.Taça.Rodada <= 1)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD32.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD32.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD32.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time1.pontosCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasCBD32.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsCBD32.ToString();
                 }
                 else if (atual.Taça.Rodada <= 3)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD16.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD16.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD16.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time1.pontosCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasCBD16.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsCBD16.ToString();
                 }
                 else if (atual.Taça.Rodada <= 5)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD8.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD8.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD8.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time1.pontosCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasCBD8.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsCBD8.ToString();
                 }
                 else if (atual.Taça.Rodada <= 7)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD4.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD4.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD4.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time1.pontosCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasCBD4.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsCBD4.ToString();
                 }
                 else if (atual.Taça.Rodada <= 9)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD2.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD2.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD2.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time1.pontosCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasCBD2.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsCBD2.ToString();
                 }
                 else if (atual.Taça.Rodada <= 11)
                 {
-                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosCBD1.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsCBD1.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasCBD1.ToString();
-                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time1.pontosCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasCBD1.ToString();
+                    proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsCBD1.ToString();
                 }
             }
             else
             {
-                  proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = cale.Time1.pontosBrasileirao.ToString();
-                  proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = cale.Time1.saldoGolsBrasileirao.ToString();
-                  proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = cale.Time1.vitoriasBrasileirao.ToString();
-                  proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = cale.Time1.golsBrasileirao.ToString();                      
+                  proximosJogos[0].GetComponent<ProximoJogo>().pontosGanhos.text = jogo.Time1.pontosBrasileirao.ToString();
+                  proximosJogos[0].GetComponent<ProximoJogo>().saldo.text = jogo.Time1.saldoGolsBrasileirao.ToString();
+                  proximosJogos[0].GetComponent<ProximoJogo>().vitorias.text = jogo.Time1.vitoriasBrasileirao.ToString();
+                  proximosJogos[0].GetComponent<ProximoJogo>().golsPro.text = jogo.Time1.golsBrasileirao.ToString();                      
             }
         }
 	
